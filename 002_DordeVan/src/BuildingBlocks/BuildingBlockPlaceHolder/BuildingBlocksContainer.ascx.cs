@@ -1,0 +1,20 @@
+namespace DordeVan.BuildingBlocks.BuildingBlockPlaceHolder
+{
+    using System;
+    using System.Web;
+    using System.Web.Security;
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+    using System.Web.UI.WebControls.WebParts;
+    using System.Web.UI.HtmlControls;
+    using DordeVan.BLL;
+    using DordeVan.BLL.CoreEngine;
+
+    public partial class BuildingBlocksContainer : System.Web.UI.UserControl
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

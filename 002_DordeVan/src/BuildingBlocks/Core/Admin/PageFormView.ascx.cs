@@ -1,0 +1,206 @@
+namespace DordeVan.BuildingBlocks.Core.Admin
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Web;
+    using System.Web.Security;
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using System.Web.UI.WebControls.WebParts;
+    using DordeVan.BLL.CoreEngine;
+    using DordeVan.BLL;
+    
+
+    public partial class PageFormView : System.Web.UI.UserControl
+    {
+        // layer object
+        protected PageRepository pageRepository;
+        protected MasterPageRepository masterPageRepository;
+
+
+        public string Mode
+        {
+            get { return System.Web.HttpContext.Current.Request.QueryString["mode"]; }
+        }
+
+
+        public string PageID
+        {
+            get { return System.Web.HttpContext.Current.Request.QueryString["pageID"]; }
+        }
+
+
+        public string ParentPageID
+        {
+            get { return System.Web.HttpContext.Current.Request.QueryString["parentPageID"]; }
+        }
+
+
+        public string ParentPageText
+        {
+            get { return System.Web.HttpContext.Current.Request.QueryString["parentPageText"]; }
+        }
+
+
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                init();
+
+                EditPanel.Visible = true;
+                ViewPanel.Visible = false;
+
+                if (Mode.Equals("Edit"))
+                {
+                    LoadItemsForEdit();
+                }
+                else if (Mode.Equals("View"))
+                {
+                    EditPanel.Visible = false;
+                    ViewPanel.Visible = true;
+
+                    LoadItemsForView();
+                }
+            }
+        }
+
+        
+        // initialize - populate master page items
+        protected void init()
+        {
+            masterPageRepository = new MasterPageRepository();
+            List<DordeVan.BLL.CoreEngine.MasterPage> mpCollection = masterPageRepository.GetAcitveMasterPages();
+
+            MasterPageDropDownList.Items.Insert(0, new ListItem("Please Select...", "Null"));
+            foreach (DordeVan.BLL.CoreEngine.MasterPage mp in mpCollection)
+            {
+                MasterPageDropDownList.Items.Add(new ListItem(mp.MasterPageFriendlyName, mp.MasterPageID.ToString()));
+            }
+        }
+
+
+
+
+        // load items for edit
+        private void LoadItemsForEdit()
+        {
+            pageRepository = new PageRepository();
+
+            DordeVan.BLL.CoreEngine.Page parentPage = pageRepository.GetPageByID(int.Parse(PageID));
+
+            PageIDLabel.Text = parentPage.PageID.ToString();
+            if (parentPage.ParentPage != null)
+                ParentPageLabel.Text = parentPage.ParentPage.PageNavigationText;
+            else
+                ParentPageLabel.Text = "Root";
+            PageTitleTextBox.Text = parentPage.PageTitle;
+            PageDescriptionTextBox.Text = parentPage.PageDescription;
+            VirtualHandleNameTextBox.Text = DordeVan.BLL.Helper.GetVirtualHandlerNameFromURL(parentPage.VirtualHandleName);
+            PageNavigationTextTextBox.Text = parentPage.PageNavigationText;
+            MasterPageDropDownList.SelectedValue = parentPage.MasterPageID.ToString();
+            InternalRedirectionURLTextBox.Text = parentPage.InternalRedirectionURL;
+            ExternalRedirectionURLTextBox.Text = parentPage.ExternalRedirectionURL;
+            PageMetaDescriptionTextBox.Text = parentPage.PageMetaDescription;
+            PageMetaKeywordsTextBox.Text = parentPage.PageMetaKeywords;
+
+            ApprovedCheckBox.Checked = parentPage.Approved;
+            PublishDateCalendarExtender.SelectedDate = parentPage.PublishDate;
+            ExpireDateCalendarExtender.SelectedDate = parentPage.ExpireDate;
+            
+            CssClassTextBox.Text = parentPage.CssClass;
+
+            VisibleCheckBox.Checked = parentPage.Visible;
+        }
+
+
+        // load items for view
+        private void LoadItemsForView()
+        {
+            PageRepository pageRepository = new PageRepository();
+
+            DordeVan.BLL.CoreEngine.Page parentPage = pageRepository.GetPageByID(int.Parse(PageID));
+
+            if (String.IsNullOrEmpty(ParentPageText))
+                ParentPageLabelView.Text = "Root";
+            else
+                ParentPageLabelView.Text = HttpUtility.HtmlEncode(ParentPageText);
+            PageTitelLabelView.Text = parentPage.PageTitle;
+            PageDescriptionLabelView.Text = parentPage.PageDescription;
+            VirtualHandleNameView.Text = DordeVan.BLL.Helper.GetVirtualHandlerNameFromURL(parentPage.VirtualHandleName);
+            NavigationLabelView.Text = parentPage.PageNavigationText;
+            MasterPageLabelView.Text = parentPage.MasterPage.MasterPageFriendlyName;
+            InternalRedirectionURLLabelView.Text = parentPage.InternalRedirectionURL;
+            ExternalRedirectionURLLabelView.Text = parentPage.ExternalRedirectionURL;
+            MetaDescriptionLabelView.Text = parentPage.PageMetaDescription;
+            MetaKeywordsLabelView.Text = parentPage.PageMetaKeywords;
+
+            ApprovedCheckBox.Checked = parentPage.Approved;
+            PublishDateLabelView.Text = parentPage.PublishDate.ToString();
+            ExpireDateLabelView.Text = parentPage.ExpireDate.ToString();
+
+            CssClassTextBox.Text = parentPage.CssClass;
+            CreatedByLabelView.Text = parentPage.CreatedBy;
+            CreatedDateLabelView.Text = parentPage.CreatedDate.ToString();
+            LastRevisitedByLabelView.Text = parentPage.LastRevisionUserName;
+            LastRevisonDateLabelView.Text = parentPage.LastRevisonDate.ToString();
+
+            ApprovedLabelView.Text = parentPage.Approved.ToString();
+            ApprovedByLabelView.Text = parentPage.ApprovedBy;
+            ApprovedDateLabelView.Text = parentPage.ApprovedDate.ToString();
+
+            PublishDateLabelView.Text = parentPage.PublishDate.ToString();
+            ExpireDateLabelView.Text = parentPage.ExpireDate.ToString();
+
+            SortOrderLabelView.Text = parentPage.SortOrder.ToString();
+            CssClassLabelView.Text = parentPage.CssClass;
+
+            VisibleLabelView.Text = parentPage.Visible.ToString();
+        }
+
+
+        // validate that a master page is selected
+        protected void MasterPageCustomValidator_ServerValidate(object source, ServerValidateEventArgs args)
+        {
+            if (MasterPageDropDownList.SelectedValue.Equals("Null"))
+            {
+                args.IsValid = false;
+            }
+            else
+                args.IsValid = true;
+        }
+
+
+        // click the submit button - to update or save a page
+        protected void SubmitButton_Click(object sender, EventArgs e)
+        {
+            pageRepository = new PageRepository();
+            
+            string virtualHandleName = "~/page_" + VirtualHandleNameTextBox.Text + ".aspx";
+
+            if (Mode.Equals("Insert"))
+            {
+                pageRepository.InsertPage(0, int.Parse(ParentPageID), virtualHandleName, PageTitleTextBox.Text,
+                    PageDescriptionTextBox.Text, PageNavigationTextTextBox.Text, int.Parse(MasterPageDropDownList.SelectedValue),
+                    InternalRedirectionURLTextBox.Text, ExternalRedirectionURLTextBox.Text, PageMetaDescriptionTextBox.Text,
+                    PageMetaKeywordsTextBox.Text, ApprovedCheckBox.Checked,
+                    DordeVan.BLL.Helper.ConvertStringToDateTime(PublishDateTextBox.Text), DordeVan.BLL.Helper.ConvertStringToDateTime(ExpireDateTextBox.Text),
+                    100, CssClassTextBox.Text, VisibleCheckBox.Checked);
+            }
+            else if (Mode.Equals("Edit"))
+            {
+                pageRepository.UpdatePage(int.Parse(PageID), virtualHandleName, PageTitleTextBox.Text,
+                    PageDescriptionTextBox.Text, PageNavigationTextTextBox.Text, int.Parse(MasterPageDropDownList.SelectedValue),
+                    InternalRedirectionURLTextBox.Text, ExternalRedirectionURLTextBox.Text, PageMetaDescriptionTextBox.Text,
+                    PageMetaKeywordsTextBox.Text, ApprovedCheckBox.Checked,
+                    DordeVan.BLL.Helper.ConvertStringToDateTime(PublishDateTextBox.Text), DordeVan.BLL.Helper.ConvertStringToDateTime(ExpireDateTextBox.Text),
+                    100, CssClassTextBox.Text, VisibleCheckBox.Checked);
+            }
+
+            String script = "<script language=\"javascript\">window.close();</script>";
+            this.Parent.Page.RegisterStartupScript("clientScript", script);
+        }
+    }
+}
