@@ -14,279 +14,10 @@ namespace DordeVan.BLL.CoreEngine
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="CoreEngineModel", Name="BuildingBlockInstance")]
-    [Serializable()]
-    [DataContractAttribute(IsReference=true)]
     public partial class BuildingBlockInstance : EntityObject
     {
-        #region Factory Method
-        
-        /// <summary>
-        /// Create a new BuildingBlockInstance object.
-        /// </summary>
-        /// <param name="buildingBlockInstanceID">Initial value of the BuildingBlockInstanceID property.</param>
-        /// <param name="buildingBlockID">Initial value of the BuildingBlockID property.</param>
-        /// <param name="active">Initial value of the Active property.</param>
-        public static BuildingBlockInstance CreateBuildingBlockInstance(int buildingBlockInstanceID, int buildingBlockID, bool active)
-        {
-            BuildingBlockInstance buildingBlockInstance = new BuildingBlockInstance();
-            buildingBlockInstance.BuildingBlockInstanceID = buildingBlockInstanceID;
-            buildingBlockInstance.BuildingBlockID = buildingBlockID;
-            buildingBlockInstance.Active = active;
-            return buildingBlockInstance;
-        }
-        #endregion
-        #region Primitive Properties
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
-        [DataMemberAttribute()]
-        public int BuildingBlockInstanceID
-        {
-            get
-            {
-                return _BuildingBlockInstanceID;
-            }
-            set
-            {
-                if (_BuildingBlockInstanceID != value)
-                {
-                    OnBuildingBlockInstanceIDChanging(value);
-                    ReportPropertyChanging("BuildingBlockInstanceID");
-                    _BuildingBlockInstanceID = StructuralObject.SetValidValue(value);
-                    ReportPropertyChanged("BuildingBlockInstanceID");
-                    OnBuildingBlockInstanceIDChanged();
-                }
-            }
-        }
-        private int _BuildingBlockInstanceID;
-        partial void OnBuildingBlockInstanceIDChanging(int value);
-        partial void OnBuildingBlockInstanceIDChanged();
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public Nullable<int> PageID
-        {
-            get
-            {
-                return _PageID;
-            }
-            set
-            {
-                OnPageIDChanging(value);
-                ReportPropertyChanging("PageID");
-                _PageID = StructuralObject.SetValidValue(value);
-                ReportPropertyChanged("PageID");
-                OnPageIDChanged();
-            }
-        }
-        private Nullable<int> _PageID;
-        partial void OnPageIDChanging(Nullable<int> value);
-        partial void OnPageIDChanged();
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public global::System.String BuildingBlockInstanceFriendlyName
-        {
-            get
-            {
-                return _BuildingBlockInstanceFriendlyName;
-            }
-            set
-            {
-                OnBuildingBlockInstanceFriendlyNameChanging(value);
-                ReportPropertyChanging("BuildingBlockInstanceFriendlyName");
-                _BuildingBlockInstanceFriendlyName = StructuralObject.SetValidValue(value, true);
-                ReportPropertyChanged("BuildingBlockInstanceFriendlyName");
-                OnBuildingBlockInstanceFriendlyNameChanged();
-            }
-        }
-        private global::System.String _BuildingBlockInstanceFriendlyName;
-        partial void OnBuildingBlockInstanceFriendlyNameChanging(global::System.String value);
-        partial void OnBuildingBlockInstanceFriendlyNameChanged();
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
-        [DataMemberAttribute()]
-        public int BuildingBlockID
-        {
-            get
-            {
-                return _BuildingBlockID;
-            }
-            set
-            {
-                OnBuildingBlockIDChanging(value);
-                ReportPropertyChanging("BuildingBlockID");
-                _BuildingBlockID = StructuralObject.SetValidValue(value);
-                ReportPropertyChanged("BuildingBlockID");
-                OnBuildingBlockIDChanged();
-            }
-        }
-        private int _BuildingBlockID;
-        partial void OnBuildingBlockIDChanging(int value);
-        partial void OnBuildingBlockIDChanged();
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public global::System.String BuildingBlockInstanceDescription
-        {
-            get
-            {
-                return _BuildingBlockInstanceDescription;
-            }
-            set
-            {
-                OnBuildingBlockInstanceDescriptionChanging(value);
-                ReportPropertyChanging("BuildingBlockInstanceDescription");
-                _BuildingBlockInstanceDescription = StructuralObject.SetValidValue(value, true);
-                ReportPropertyChanged("BuildingBlockInstanceDescription");
-                OnBuildingBlockInstanceDescriptionChanged();
-            }
-        }
-        private global::System.String _BuildingBlockInstanceDescription;
-        partial void OnBuildingBlockInstanceDescriptionChanging(global::System.String value);
-        partial void OnBuildingBlockInstanceDescriptionChanged();
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public global::System.String ContentPlaceHolderName
-        {
-            get
-            {
-                return _ContentPlaceHolderName;
-            }
-            set
-            {
-                OnContentPlaceHolderNameChanging(value);
-                ReportPropertyChanging("ContentPlaceHolderName");
-                _ContentPlaceHolderName = StructuralObject.SetValidValue(value, true);
-                ReportPropertyChanged("ContentPlaceHolderName");
-                OnContentPlaceHolderNameChanged();
-            }
-        }
-        private global::System.String _ContentPlaceHolderName;
-        partial void OnContentPlaceHolderNameChanging(global::System.String value);
-        partial void OnContentPlaceHolderNameChanged();
-        
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
-        [DataMemberAttribute()]
-        public bool Active
-        {
-            get
-            {
-                return _Active;
-            }
-            set
-            {
-                OnActiveChanging(value);
-                ReportPropertyChanging("Active");
-                _Active = StructuralObject.SetValidValue(value);
-                ReportPropertyChanged("Active");
-                OnActiveChanged();
-            }
-        }
-        private bool _Active;
-        partial void OnActiveChanging(bool value);
-        partial void OnActiveChanged();
-
-        #endregion
-
         #region Navigation Properties
         
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [XmlIgnoreAttribute()]
-        [SoapIgnoreAttribute()]
-        [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("CoreEngineModel", "FK_evledex_BuildingBlockInstance_evledex_BuildingBlock", "evledex_BuildingBlock")]
-        public evledex_BuildingBlock BuildingBlock
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<evledex_BuildingBlock>("CoreEngineModel.FK_evledex_BuildingBlockInstance_evledex_BuildingBlock", "evledex_BuildingBlock").Value;
-            }
-            set
-            {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<evledex_BuildingBlock>("CoreEngineModel.FK_evledex_BuildingBlockInstance_evledex_BuildingBlock", "evledex_BuildingBlock").Value = value;
-            }
-        }
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [BrowsableAttribute(false)]
-        [DataMemberAttribute()]
-        public EntityReference<evledex_BuildingBlock> BuildingBlockReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<evledex_BuildingBlock>("CoreEngineModel.FK_evledex_BuildingBlockInstance_evledex_BuildingBlock", "evledex_BuildingBlock");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<evledex_BuildingBlock>("CoreEngineModel.FK_evledex_BuildingBlockInstance_evledex_BuildingBlock", "evledex_BuildingBlock", value);
-                }
-            }
-        }
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [XmlIgnoreAttribute()]
-        [SoapIgnoreAttribute()]
-        [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("CoreEngineModel", "FK_evledex_BuildingBlockInstance_evledex_Page", "evledex_Page")]
-        public Page Page
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Page>("CoreEngineModel.FK_evledex_BuildingBlockInstance_evledex_Page", "evledex_Page").Value;
-            }
-            set
-            {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Page>("CoreEngineModel.FK_evledex_BuildingBlockInstance_evledex_Page", "evledex_Page").Value = value;
-            }
-        }
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [BrowsableAttribute(false)]
-        [DataMemberAttribute()]
-        public EntityReference<Page> PageReference
-        {
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Page>("CoreEngineModel.FK_evledex_BuildingBlockInstance_evledex_Page", "evledex_Page");
-            }
-            set
-            {
-                if ((value != null))
-                {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Page>("CoreEngineModel.FK_evledex_BuildingBlockInstance_evledex_Page", "evledex_Page", value);
-                }
-            }
-        }
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
@@ -507,6 +238,27 @@ namespace DordeVan.BLL.CoreEngine
                 if ((value != null))
                 {
                     ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Page>("CoreEngineModel.FK_evledex_Page_evledex_MasterPage", "evledex_Page", value);
+                }
+            }
+        }
+        /// <summary>
+        /// The zones this master page offers to building blocks.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("CoreEngineModel", "FK_evledex_BuildingBlockZone_evledex_MasterPage", "BuildingBlockZone")]
+        public EntityCollection<BuildingBlockZone> BuildingBlockZone
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BuildingBlockZone>("CoreEngineModel.FK_evledex_BuildingBlockZone_evledex_MasterPage", "BuildingBlockZone");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BuildingBlockZone>("CoreEngineModel.FK_evledex_BuildingBlockZone_evledex_MasterPage", "BuildingBlockZone", value);
                 }
             }
         }

@@ -2,6 +2,21 @@
 
 using System;
 
+#region EDM Relationship Metadata
+
+[assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_evledex_BuildingBlockInstance_evledex_BuildingBlock", "evledex_BuildingBlock", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DordeVan.BLL.CoreEngine.BuildingBlock), "evledex_BuildingBlockInstance", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.BuildingBlockInstance), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_evledex_BuildingBlockInstance_evledex_Page", "evledex_Page", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DordeVan.BLL.CoreEngine.Page), "evledex_BuildingBlockInstance", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.BuildingBlockInstance), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_evledex_BuildingBlockInstance2BuildingBlockParameter_evledex_BuildingBlockInstance", "evledex_BuildingBlockInstance", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DordeVan.BLL.CoreEngine.BuildingBlockInstance), "evledex_BuildingBlockInstanceParameter", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.evledex_BuildingBlockInstanceParameter), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_evledex_BuildingBlockInstance2BuildingBlockParameter_evledex_BuildingBlockParameter", "evledex_BuildingBlockParameter", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DordeVan.BLL.CoreEngine.evledex_BuildingBlockParameter), "evledex_BuildingBlockInstanceParameter", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.evledex_BuildingBlockInstanceParameter), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_evledex_BuildingBlockZone_evledex_MasterPage", "MasterPage", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DordeVan.BLL.CoreEngine.MasterPage), "BuildingBlockZone", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.BuildingBlockZone), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_evledex_Page_evledex_MasterPage", "evledex_MasterPage", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DordeVan.BLL.CoreEngine.MasterPage), "evledex_Page", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.Page), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_evledex_Page_evledex_Page", "Page", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DordeVan.BLL.CoreEngine.Page), "Page1", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.Page), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_evledex_PageHistory_evledex_Page", "evledex_Page", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DordeVan.BLL.CoreEngine.Page), "evledex_PageHistory", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.evledex_PageHistory), true)]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("CoreEngineModel", "FK_HTMLContent_evledex_BuildingBlockInstance1", "BuildingBlockInstance", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DordeVan.BLL.CoreEngine.BuildingBlockInstance), "evledex_EditableHTMLContent", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DordeVan.BLL.CoreEngine.EditableHTMLContent), true)]
+
+#endregion
+
 namespace DordeVan.BLL.CoreEngine {
     #region Contexts
     
@@ -10,13 +25,15 @@ namespace DordeVan.BLL.CoreEngine {
     /// </summary>
     public partial class CoreEngineEntities : global::System.Data.Objects.ObjectContext {
         #region Private Fields
-        private global::System.Data.Objects.ObjectSet<evledex_BuildingBlock> _evledex_BuildingBlock;
+        private global::System.Data.Objects.ObjectSet<BuildingBlock> _evledex_BuildingBlock;
         private global::System.Data.Objects.ObjectSet<BuildingBlockInstance> _BuildingBlockInstances;
         private global::System.Data.Objects.ObjectSet<evledex_BuildingBlockInstanceParameter> _evledex_BuildingBlockInstanceParameter;
         private global::System.Data.Objects.ObjectSet<evledex_BuildingBlockParameter> _evledex_BuildingBlockParameter;
         private global::System.Data.Objects.ObjectSet<MasterPage> _MasterPage;
         private global::System.Data.Objects.ObjectSet<Page> _Pages;
         private global::System.Data.Objects.ObjectSet<evledex_PageHistory> _evledex_PageHistory;
+        private global::System.Data.Objects.ObjectSet<BuildingBlockZone> _BuildingBlockZones;
+        private global::System.Data.Objects.ObjectSet<EditableHTMLContent> _EditableHTMLContents;
         #endregion
 
         #region Constructors
@@ -61,13 +78,13 @@ namespace DordeVan.BLL.CoreEngine {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<evledex_BuildingBlock> evledex_BuildingBlock
+        public global::System.Data.Objects.ObjectSet<BuildingBlock> evledex_BuildingBlock
         {
             get
             {
                 if ((this._evledex_BuildingBlock == null))
                 {
-                    this._evledex_BuildingBlock = base.CreateObjectSet<evledex_BuildingBlock>("evledex_BuildingBlock");
+                    this._evledex_BuildingBlock = base.CreateObjectSet<BuildingBlock>("BuildingBlocks");
                 }
                 return this._evledex_BuildingBlock;
             }
@@ -163,6 +180,47 @@ namespace DordeVan.BLL.CoreEngine {
             }
         }
 
+
+        /// <summary>
+        /// The building block types; the same set as evledex_BuildingBlock.
+        /// </summary>
+        public global::System.Data.Objects.ObjectSet<BuildingBlock> BuildingBlocks
+        {
+            get
+            {
+                return this.evledex_BuildingBlock;
+            }
+        }
+
+        /// <summary>
+        /// BuildingBlockZoneso Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Objects.ObjectSet<BuildingBlockZone> BuildingBlockZones
+        {
+            get
+            {
+                if ((this._BuildingBlockZones == null))
+                {
+                    this._BuildingBlockZones = base.CreateObjectSet<BuildingBlockZone>("BuildingBlockZones");
+                }
+                return this._BuildingBlockZones;
+            }
+        }
+
+        /// <summary>
+        /// EditableHTMLContentso Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Objects.ObjectSet<EditableHTMLContent> EditableHTMLContents
+        {
+            get
+            {
+                if ((this._EditableHTMLContents == null))
+                {
+                    this._EditableHTMLContents = base.CreateObjectSet<EditableHTMLContent>("EditableHTMLContents");
+                }
+                return this._EditableHTMLContents;
+            }
+        }
         #endregion
 
         #region AddTo Methods
@@ -170,8 +228,8 @@ namespace DordeVan.BLL.CoreEngine {
         /// <summary>
         /// Deprecated Method for adding a new object to the evledex_BuildingBlock EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddTobbc_BuildingBlock(evledex_BuildingBlock evledex_BuildingBlock) {
-            base.AddObject("evledex_BuildingBlock", evledex_BuildingBlock);
+        public void AddTobbc_BuildingBlock(BuildingBlock evledex_BuildingBlock) {
+            base.AddObject("BuildingBlocks", evledex_BuildingBlock);
         }
     
         /// <summary>
@@ -216,6 +274,13 @@ namespace DordeVan.BLL.CoreEngine {
             base.AddObject("evledex_PageHistory", evledex_PageHistory);
         }
 
+    
+        /// <summary>
+        /// Deprecated Method for adding a new object to the EditableHTMLContents EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
+        /// </summary>
+        public void AddToEditableHTMLContents(EditableHTMLContent editableHTMLContent) {
+            base.AddObject("EditableHTMLContents", editableHTMLContent);
+        }
         #endregion
     }
     #endregion
@@ -225,10 +290,10 @@ namespace DordeVan.BLL.CoreEngine {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CoreEngineModel", Name="evledex_BuildingBlock")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="CoreEngineModel", Name="BuildingBlock")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class evledex_BuildingBlock : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class BuildingBlock : global::System.Data.Objects.DataClasses.EntityObject {
         #region Factory Method
     
         /// <summary>
@@ -236,8 +301,8 @@ namespace DordeVan.BLL.CoreEngine {
         /// </summary>
         /// <param name="buildingBlockID">Initial value of the BuildingBlockID property.</param>
         /// <param name="active">Initial value of the Active property.</param>
-        public static evledex_BuildingBlock Createbbc_BuildingBlock(global::System.Int32 buildingBlockID, global::System.Boolean active) {
-            evledex_BuildingBlock evledex_BuildingBlock = new evledex_BuildingBlock();
+        public static BuildingBlock Createbbc_BuildingBlock(global::System.Int32 buildingBlockID, global::System.Boolean active) {
+            BuildingBlock evledex_BuildingBlock = new BuildingBlock();
             evledex_BuildingBlock.BuildingBlockID = buildingBlockID;
             evledex_BuildingBlock.Active = active;
             return evledex_BuildingBlock;
@@ -303,24 +368,24 @@ namespace DordeVan.BLL.CoreEngine {
         /// </summary>
         [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.String BuildingBloackFileName
+        public global::System.String BuildingBlockFileName
         {
             get
             {
-                return this._BuildingBloackFileName;
+                return this._BuildingBlockFileName;
             }
             set
             {
-                this.BuildingBloackFileNameChanging(value);
-                this.ReportPropertyChanging("BuildingBloackFileName");
-                this._BuildingBloackFileName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
-                this.ReportPropertyChanged("BuildingBloackFileName");
-                this.BuildingBloackFileNameChanged();
+                this.BuildingBlockFileNameChanging(value);
+                this.ReportPropertyChanging("BuildingBlockFileName");
+                this._BuildingBlockFileName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this.ReportPropertyChanged("BuildingBlockFileName");
+                this.BuildingBlockFileNameChanged();
             }
         }
-        private global::System.String _BuildingBloackFileName;
-        partial void BuildingBloackFileNameChanging(global::System.String value);
-        partial void BuildingBloackFileNameChanged();
+        private global::System.String _BuildingBlockFileName;
+        partial void BuildingBlockFileNameChanging(global::System.String value);
+        partial void BuildingBlockFileNameChanged();
     
         /// <summary>
         /// No Metadata Documentation available.
@@ -345,6 +410,54 @@ namespace DordeVan.BLL.CoreEngine {
         private global::System.String _BuildingBloackDescription;
         partial void BuildingBloackDescriptionChanging(global::System.String value);
         partial void BuildingBloackDescriptionChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String BuildingBlockEditorFileName
+        {
+            get
+            {
+                return this._BuildingBlockEditorFileName;
+            }
+            set
+            {
+                this.BuildingBlockEditorFileNameChanging(value);
+                this.ReportPropertyChanging("BuildingBlockEditorFileName");
+                this._BuildingBlockEditorFileName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this.ReportPropertyChanged("BuildingBlockEditorFileName");
+                this.BuildingBlockEditorFileNameChanged();
+            }
+        }
+        private global::System.String _BuildingBlockEditorFileName;
+        partial void BuildingBlockEditorFileNameChanging(global::System.String value);
+        partial void BuildingBlockEditorFileNameChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String BuildingBlockCategory
+        {
+            get
+            {
+                return this._BuildingBlockCategory;
+            }
+            set
+            {
+                this.BuildingBlockCategoryChanging(value);
+                this.ReportPropertyChanging("BuildingBlockCategory");
+                this._BuildingBlockCategory = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this.ReportPropertyChanged("BuildingBlockCategory");
+                this.BuildingBlockCategoryChanged();
+            }
+        }
+        private global::System.String _BuildingBlockCategory;
+        partial void BuildingBlockCategoryChanging(global::System.String value);
+        partial void BuildingBlockCategoryChanged();
     
         /// <summary>
         /// No Metadata Documentation available.

@@ -1,6 +1,5 @@
 using DordeVan.BLL;
 using DordeVan.BLL.BaseEntity;
-using DordeVan.Globals;
 
 namespace DordeVan.BLL.CoreEngine
 {

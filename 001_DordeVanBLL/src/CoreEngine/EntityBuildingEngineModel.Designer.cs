@@ -18,7 +18,7 @@ namespace DordeVan.BLL.CoreEngine
     [EdmEntityTypeAttribute(NamespaceName="CoreEngineModel", Name="BuildingBlockInstance")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public class BuildingBlockInstance : EntityObject, IBaseEntity
+    public partial class BuildingBlockInstance : EntityObject, IBaseEntity
     {
         #region Factory Method
     

@@ -1,0 +1,41 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using EntitySQLite;
+
+namespace DordeVan.Tests
+{
+    /// <summary>
+    /// A fresh content database made from the shipped App_Data/CoreEngine.sql, in a folder of its
+    /// own that |DataDirectory| points at, as the site's App_Data is.
+    /// </summary>
+    public static class SiteDatabase
+    {
+        public static readonly string RepositoryRoot = FindRepositoryRoot();
+        public static readonly string WebRoot = Path.Combine(RepositoryRoot, "002_DordeVan", "src");
+
+        public static string CreateFresh()
+        {
+            SQLiteEntitySupport.Install();
+            string folder = Path.Combine(Path.GetTempPath(), "dordevan-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            using (var connection = new SQLiteConnection("Data Source=" + Path.Combine(folder, "CoreEngine.sqlite")))
+            using (var command = connection.CreateCommand())
+            {
+                connection.Open();
+                command.CommandText = File.ReadAllText(Path.Combine(WebRoot, "App_Data", "CoreEngine.sql"));
+                command.ExecuteNonQuery();
+            }
+            AppDomain.CurrentDomain.SetData("DataDirectory", folder);
+            return folder;
+        }
+
+        private static string FindRepositoryRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "002_DordeVan")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            return dir;
+        }
+    }
+}
