@@ -51,6 +51,11 @@ namespace DordeVan
             {
                 LoadPageContent(currentPage);
             }
+            else
+            {
+                // The blocks are added in code, so each postback adds them again for their events to fire.
+                LoadPageContent(Helper.ToInt(Globals.CurrentPage).Value);
+            }
         }
 
         public void LoadPageContent(int pageID)

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using DordeVan.BLL.CoreEngine;
 using Xunit;
@@ -11,23 +12,74 @@ namespace DordeVan.Tests
             SiteDatabase.CreateFresh();
         }
 
-        private static Page Insert(PageRepository repository, int? parentID, string name, int sortOrder)
+        private static Page Insert(string name, int? parentID = 1, int sortOrder = 5)
         {
-            return repository.InsertPage(0, parentID, "~/page_" + name + ".aspx", name + " title", null, name, 1,
+            return new PageRepository().InsertPage(0, parentID, "~/page_" + name + ".aspx", name + " title", null, name, 1,
                 null, null, null, null, true, null, null, sortOrder, null, true);
         }
 
         [Fact]
         public void InsertedPageIsReadBackByIdAndByUrl()
         {
-            Page inserted = Insert(new PageRepository(), 1, "about us", 2);
+            Page inserted = Insert("about us");
 
-            Assert.NotNull(inserted);
             Assert.True(inserted.PageID > 1);
-            Page byID = new PageRepository().GetPageByID(inserted.PageID);
-            Assert.Equal("about us title", byID.PageTitle);
-            Page byUrl = new PageRepository().GetPageByUrl("~/page_about-us.aspx");
-            Assert.Equal(inserted.PageID, byUrl.PageID);
+            Assert.Equal("about us title", new PageRepository().GetPageByID(inserted.PageID).PageTitle);
+            Assert.Equal(inserted.PageID, new PageRepository().GetPageByUrl("~/page_about-us.aspx").PageID);
+        }
+
+        [Fact]
+        public void UpdateHomePageLeavesExactlyOneHomePage()
+        {
+            Page about = Insert("about");
+
+            Assert.True(new PageRepository().UpdateHomePage(about.PageID));
+
+            Assert.Equal(about.PageID, new PageRepository().GetHomePage().PageID);
+            Assert.Single(new PageRepository().GetAllPages(), page => page.HomePage == true);
+        }
+
+        [Fact]
+        public void ParentAndSortOrderChangesShowInSiteMapAndDataTable()
+        {
+            Page first = Insert("first", 1, 1), second = Insert("second", 1, 2);
+
+            new PageRepository().UpdateSortOrder(first.PageID, 3);
+            Assert.Equal(new[] { "Home", "second", "first" }, new PageRepository().GetSiteMap().Select(p => p.PageNavigationText));
+
+            new PageRepository().UpdateParentNode(second.PageID, first.PageID);
+            DataRow row = new PageRepository().GetPageDateTable().Rows.Cast<DataRow>().Single(r => (int)r["PageID"] == second.PageID);
+            Assert.Equal(first.PageID, row["ParentPageID"]);
+        }
+
+        [Fact]
+        public void NavigationPathsWalkFromChildUpToRoot()
+        {
+            Page team = Insert("team", Insert("about").PageID);
+
+            Assert.Equal(new[] { "Home", "about", "team" }, new PageRepository().GetCurrentPageNavigationTextPath(team.PageID));
+            Assert.Equal(new[] { "~/page_home.aspx", "~/page_about.aspx", "~/page_team.aspx" },
+                new PageRepository().GetCurrentPageNavigationUrlPath(team.PageID));
+        }
+
+        [Fact]
+        public void DeletePageOnlyDeactivatesIt()
+        {
+            Page about = Insert("about");
+
+            Assert.True(new PageRepository().DeletePage(about.PageID));
+
+            Assert.False(new PageRepository().GetPageByID(about.PageID).Active);
+            Assert.DoesNotContain(new PageRepository().GetAcitvePages(), page => page.PageID == about.PageID);
+            Assert.DoesNotContain(new PageRepository().GetPageDateTable().Rows.Cast<DataRow>(), r => (int)r["PageID"] == about.PageID);
+        }
+
+        [Fact]
+        public void NoTrackingPageLoadsItsMasterPageZonesLazily()
+        {
+            Page home = new PageRepository().GetPageByUrl("~/page_home.aspx");
+
+            Assert.Equal(new[] { "MainZone", "SideZone" }, home.MasterPage.BuildingBlockZone.Select(z => z.BuildingBlockName).OrderBy(n => n));
         }
     }
 }

@@ -3,6 +3,9 @@ using System.Data.SQLite;
 using System.IO;
 using EntitySQLite;
 
+// |DataDirectory| is one setting of the whole AppDomain, so tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DordeVan.Tests
 {
     /// <summary>
@@ -26,8 +29,17 @@ namespace DordeVan.Tests
                 command.CommandText = File.ReadAllText(Path.Combine(WebRoot, "App_Data", "CoreEngine.sql"));
                 command.ExecuteNonQuery();
             }
-            AppDomain.CurrentDomain.SetData("DataDirectory", folder);
+            Use(folder);
             return folder;
+        }
+
+        /// <summary>
+        /// Points |DataDirectory|, and so the repositories of this process, at the folder.
+        /// </summary>
+        public static void Use(string folder)
+        {
+            SQLiteEntitySupport.Install();
+            AppDomain.CurrentDomain.SetData("DataDirectory", folder);
         }
 
         private static string FindRepositoryRoot()

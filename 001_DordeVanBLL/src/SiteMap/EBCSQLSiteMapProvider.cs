@@ -87,6 +87,18 @@ namespace DordeVan.BLL.SiteMap
                     lSiteMapNodes = pr.GetSiteMap();
                     #endregion
 
+                    #region Rebuild after a page is saved
+                    // The page repository's save purges the cache keys under its CacheKey, this
+                    // anchor among them, and the entry that depends on it then calls OnSiteMapChanged.
+                    // Mono checks a key dependency only when the entry is read, so the anchor's
+                    // removal reads it.
+                    string anchorKey = pr.CacheKey + "_SiteMapAnchor";
+                    HttpRuntime.Cache.Insert(anchorKey, DateTime.Now, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration,
+                        CacheItemPriority.NotRemovable, (key, item, reason) => { object dependent = HttpRuntime.Cache[_cacheDependencyName]; });
+                    HttpRuntime.Cache.Insert(_cacheDependencyName, DateTime.Now, new CacheDependency(null, new[] { anchorKey }),
+                        Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration, CacheItemPriority.NotRemovable, OnSiteMapChanged);
+                    #endregion
+
                     #region Create and Add Root
                     _root = CreateRootNode();
                     this.AddNode(_root, null);

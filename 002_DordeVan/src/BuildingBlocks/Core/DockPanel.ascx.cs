@@ -45,7 +45,7 @@ namespace DordeVan.BuildingBlocks.Core
             string currentPageString = BLL.Globals.CurrentPage;
             int currentPageInt = BLL.Helper.ToInt(currentPageString).Value;
             BLL.CoreEngine.PageRepository pageRepository = new BLL.CoreEngine.PageRepository();
-            this.Response.Redirect("~/Default.aspx?virtualHandleName=" + pageRepository.GetPageByID(currentPageInt).VirtualHandleName);
+            this.Response.Redirect("~/Default.aspx?virtualHandleName=" + BLL.Helper.GetVirtualHandlerNameFromURL(pageRepository.GetPageByID(currentPageInt).VirtualHandleName));
         }
     }
 }

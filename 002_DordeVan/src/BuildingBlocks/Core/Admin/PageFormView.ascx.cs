@@ -176,6 +176,9 @@ namespace DordeVan.BuildingBlocks.Core.Admin
         // click the submit button - to update or save a page
         protected void SubmitButton_Click(object sender, EventArgs e)
         {
+            // The validators only stop the save when asked: the master page check runs on the server alone.
+            if (!Page.IsValid)
+                return;
             pageRepository = new PageRepository();
             
             string virtualHandleName = "~/page_" + VirtualHandleNameTextBox.Text + ".aspx";

@@ -1,0 +1,66 @@
+using System.Linq;
+using DordeVan.BLL.CoreEngine;
+using Xunit;
+
+namespace DordeVan.Tests
+{
+    public class BuildingBlockRepositoryTests
+    {
+        public BuildingBlockRepositoryTests()
+        {
+            SiteDatabase.CreateFresh();
+        }
+
+        private static BuildingBlockInstance Insert(int? pageID, string zone)
+        {
+            return new BuildingBlockInstanceRepository().InsertBuildingBlockInstance(0, pageID, "block", 1, "", zone);
+        }
+
+        [Fact]
+        public void ZoneInstancesComeInSortOrderAndDeleteDeactivates()
+        {
+            BuildingBlockInstance first = Insert(1, "MainZone"), second = Insert(1, "MainZone");
+            Insert(1, "SideZone");
+            new BuildingBlockInstanceRepository().UpdateSortOrder(first.BuildingBlockInstanceID, 2);
+            new BuildingBlockInstanceRepository().UpdateSortOrder(second.BuildingBlockInstanceID, 1);
+
+            Assert.True(new BuildingBlockInstanceRepository().DeleteBuildingBlockInstance(second.BuildingBlockInstanceID));
+
+            var instances = new BuildingBlockInstanceRepository().GetSortedBuildingBlockInstanceByHolderPlace(1, "MainZone");
+            Assert.Equal(new[] { second.BuildingBlockInstanceID, first.BuildingBlockInstanceID }, instances.Select(i => i.BuildingBlockInstanceID));
+            Assert.Equal(new[] { false, true }, instances.Select(i => i.Active));
+            Assert.Equal("~/BuildingBlocks/ContentEdit/ContentEditBuildingBlock.ascx", instances[0].BuildingBlock.BuildingBlockFileName);
+        }
+
+        [Fact]
+        public void HtmlContentOfAnInstanceIsInsertedAndUpdated()
+        {
+            int instanceID = Insert(1, "MainZone").BuildingBlockInstanceID;
+            new EditableHTMLContentRepository().InsertHTMLContent(0, "<p>old</p>", "block", instanceID, "");
+
+            new EditableHTMLContentRepository().UpdateHTMLContent(instanceID, "<p>new</p>");
+            new EditableHTMLContentRepository().UpdateFriendlyName(instanceID, "Welcome");
+            new EditableHTMLContentRepository().UpdateCssClass(instanceID, "intro");
+
+            EditableHTMLContent content = new EditableHTMLContentRepository().GetHTMLContentByBuildingBlockInstanceID(instanceID);
+            Assert.Equal("<p>new</p>", content.HTMLContent);
+            Assert.Equal("Welcome", content.HTMLContentFriendlyName);
+            Assert.Equal("intro", content.CssClass);
+        }
+
+        [Fact]
+        public void OnlyActiveMasterPagesBlockTypesAndZonesAreListed()
+        {
+            new MasterPageRepository().InsertMasterPage(MasterPage.CreateMasterPage(0, "~/MasterPages/Old.master", false));
+            var context = new BuildingBlockRepository().CoreEngineContext;
+            context.AddTobbc_BuildingBlock(BuildingBlock.Createbbc_BuildingBlock(0, false));
+            context.BuildingBlockZones.AddObject(BuildingBlockZone.CreateBuildingBlockZone(0, 1, "OldZone", false));
+            context.SaveChanges();
+
+            Assert.Equal(new[] { "Site" }, new MasterPageRepository().GetAcitveMasterPages().Select(m => m.MasterPageFriendlyName));
+            Assert.Equal(new[] { "HTML Content" }, new BuildingBlockRepository().GetAcitveBuildingBlock().Select(b => b.BuildingBlockFriendlyName));
+            Assert.Equal(new[] { "MainZone", "SideZone" },
+                new BuildingBlockZoneRepository().GetBuildingBlockZoneByMasterPageID(1).Select(z => z.BuildingBlockName).OrderBy(n => n));
+        }
+    }
+}
