@@ -86,13 +86,26 @@ namespace DordeVan.Tests
     {
         private readonly HttpClient _client;
         private readonly Uri _base;
+        private readonly CookieContainer _cookies;
         public string Html { get; private set; }
         public Uri Url { get; private set; }
 
-        public Browser(WebSite site)
+        public Browser(WebSite site) : this(new Uri(site.BaseUrl), new CookieContainer())
         {
-            _base = new Uri(site.BaseUrl);
-            _client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { Timeout = TimeSpan.FromMinutes(3) };
+        }
+
+        /// <summary>
+        /// Another window of the same browser (a popup): the same cookies, so the same session.
+        /// </summary>
+        public Browser(Browser opener) : this(opener._base, opener._cookies)
+        {
+        }
+
+        private Browser(Uri baseUrl, CookieContainer cookies)
+        {
+            _base = baseUrl;
+            _cookies = cookies;
+            _client = new HttpClient(new HttpClientHandler { CookieContainer = cookies }) { Timeout = TimeSpan.FromMinutes(3) };
         }
 
         public string Get(string url)
@@ -135,6 +148,16 @@ namespace DordeVan.Tests
         {
             Match match = Regex.Match(Html, "name=\"([^\"]*\\$" + Regex.Escape(id) + ")\"");
             Assert.True(match.Success, "no field " + id);
+            return match.Groups[1].Value;
+        }
+
+        /// <summary>
+        /// The event target of the link button whose UniqueID ends with the given control ID.
+        /// </summary>
+        public string Link(string id)
+        {
+            Match match = Regex.Match(WebUtility.HtmlDecode(Html), "__doPostBack\\('([^']*\\$" + Regex.Escape(id) + ")'");
+            Assert.True(match.Success, "no link " + id);
             return match.Groups[1].Value;
         }
 

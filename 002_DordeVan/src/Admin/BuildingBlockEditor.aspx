@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="DordeVan.Admin.BuildingBlockEditor" %>
+<%@ Page Language="C#" AutoEventWireup="true" ValidateRequest="false" Inherits="DordeVan.Admin.BuildingBlockEditor" %>
 <%@ Register Src="~/UserControls/Core/BuildingBlock/BuildingBlockEditor.ascx" TagPrefix="dv" TagName="BuildingBlockEditor" %>
 <!DOCTYPE html>
 <html>
