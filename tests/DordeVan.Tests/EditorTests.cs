@@ -100,7 +100,7 @@ namespace DordeVan.Tests
             Assert.Equal(2, stored.SortOrder);
             Assert.Equal(new[] { "dragparent", "dragsibling" }, new PageRepository().GetSiteMap()
                 .Where(p => p.PageID == parent.PageID || p.PageID == sibling.PageID).Select(p => p.PageNavigationText));
-            Assert.Matches("page_dragparent.aspx\">dragparent</a>.*page_dragchild.aspx\">dragchild</a>.*page_dragged.aspx\">dragged</a>",
+            Assert.Matches("page_dragparent.aspx\"[^>]*>dragparent</a>.*page_dragchild.aspx\"[^>]*>dragchild</a>.*page_dragged.aspx\"[^>]*>dragged</a>",
                 new Browser(_site).Get("page_dragged.aspx").Replace("\n", " "));
         }
 

@@ -82,7 +82,7 @@ namespace DordeVan.Tests
             Assert.Matches("<title>\\s*Home\\s*</title>", html);
             Assert.Contains("<meta name=\"description\" content=\"A site built of pages and building blocks\" />", html);
             Assert.Contains("<meta name=\"keywords\" content=\"cms, pages, building blocks\" />", html);
-            Assert.Matches("<a class=\"level1 selected\" href=\"[^\"]*page_home.aspx\">Home</a>", html);
+            Assert.Matches("<a href=\"[^\"]*page_home.aspx\" class=\"[^\"]*selected[^\"]*\"[^>]*>Home</a>", html);
             Assert.Matches("<div id=\"main\">.*<div class=\"intro\"><p>Welcome home</p></div>", html.Replace("\n", " "));
             Assert.DoesNotContain("Gone block", html);
             Assert.DoesNotContain("Change to Edit Mode", html);

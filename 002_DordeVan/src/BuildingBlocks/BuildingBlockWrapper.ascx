@@ -1,7 +1,7 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="DordeVan.BuildingBlocks.BuildingBlockWrapper" %>
 <%@ Register Src="~/BuildingBlocks/Utility/UserControlContainer.ascx" TagPrefix="dv" TagName="UserControlContainer" %>
 <div class="buildingBlock">
-    <asp:UpdatePanel ID="BlockBuildingUpdatePanel" runat="server">
+    <asp:UpdatePanel ID="BlockBuildingUpdatePanel" runat="server" UpdateMode="Conditional">
         <ContentTemplate>
             <% if (((DordeVan.Base.EditablePage)Page).PageMode == "Design") { %>
             <div class="buildingBlockTools">
