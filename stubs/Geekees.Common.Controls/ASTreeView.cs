@@ -299,7 +299,10 @@ function ASTreeView_init(treeID, menuID, dropScript) {
         return false;
     };
     document.addEventListener('click', function () { menuElement.style.display = 'none'; });
-    tree.addEventListener('dragstart', function (e) { dragged = e.target; e.dataTransfer.setData('text', ''); });
+    tree.addEventListener('dragstart', function (e) {
+        dragged = (e.target.nodeType == 1 ? e.target : e.target.parentNode).closest('li');
+        e.dataTransfer.setData('text', '');
+    });
     tree.addEventListener('dragover', function (e) { e.preventDefault(); });
     tree.addEventListener('drop', function (e) {
         e.preventDefault();
