@@ -242,7 +242,6 @@ namespace Geekees.Common.Controls
         protected override void OnPreRender(EventArgs e)
         {
             base.OnPreRender(e);
-            Page.RegisterRequiresPostBack(this);
             Page.ClientScript.RegisterClientScriptBlock(typeof(ASTreeView), "script", Script, true);
         }
 
