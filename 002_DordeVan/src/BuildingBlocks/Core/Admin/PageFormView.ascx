@@ -9,7 +9,7 @@
                 <asp:RequiredFieldValidator ID="PageTitleRequiredFieldValidator" runat="server" ControlToValidate="PageTitleTextBox" ErrorMessage="A title is required" Display="Dynamic" /></td></tr>
         <tr><td><asp:Label ID="Label6" runat="server" Text="Description" AssociatedControlID="PageDescriptionTextBox" /></td>
             <td><asp:TextBox ID="PageDescriptionTextBox" runat="server" TextMode="MultiLine" /></td></tr>
-        <tr><td><asp:Label ID="Label4" runat="server" Text="Handle (page_<handle>.aspx)" AssociatedControlID="VirtualHandleNameTextBox" /></td>
+        <tr><td><asp:Label ID="Label4" runat="server" Text="Handle" AssociatedControlID="VirtualHandleNameTextBox" /></td>
             <td><asp:TextBox ID="VirtualHandleNameTextBox" runat="server" />
                 <asp:RequiredFieldValidator ID="VirtualHandleNameRequiredFieldValidator" runat="server" ControlToValidate="VirtualHandleNameTextBox" ErrorMessage="A handle is required" Display="Dynamic" /></td></tr>
         <tr><td><asp:Label ID="Label7" runat="server" Text="Navigation text" AssociatedControlID="PageNavigationTextTextBox" /></td>
