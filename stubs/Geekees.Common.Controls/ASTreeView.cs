@@ -28,20 +28,18 @@ namespace Geekees.Common.Controls
 
     public class ASTreeViewNodeSelectedEventArgs : EventArgs
     {
-        public ASTreeViewNodeSelectedEventArgs(string nodeText, string nodeValue)
+        public ASTreeViewNodeSelectedEventArgs(string nodeValue)
         {
-            NodeText = nodeText;
             NodeValue = nodeValue;
         }
 
-        public string NodeText { get; private set; }
         public string NodeValue { get; private set; }
     }
 
     public delegate void ASTreeViewNodeSelectedEventHandler(object src, ASTreeViewNodeSelectedEventArgs e);
 
     /// <summary>
-    /// A context menu entry: its text and the script it runs.
+    /// A context menu entry: its text and the script it runs; the command name is not used here.
     /// </summary>
     public class ASContextMenuItem
     {
@@ -49,12 +47,10 @@ namespace Geekees.Common.Controls
         {
             Text = text;
             JSCommand = jsCommand;
-            CommandName = commandName;
         }
 
         public string Text { get; private set; }
         public string JSCommand { get; private set; }
-        public string CommandName { get; private set; }
     }
 
     public class ASContextMenu
@@ -236,7 +232,7 @@ namespace Geekees.Common.Controls
                 return;
             ASTreeViewNode node = FindByValue(eventArgument.Substring(SelectPrefix.Length));
             if (node != null && SelectedNodeChanged != null)
-                SelectedNodeChanged(this, new ASTreeViewNodeSelectedEventArgs(node.NodeText, node.NodeValue));
+                SelectedNodeChanged(this, new ASTreeViewNodeSelectedEventArgs(node.NodeValue));
         }
 
         protected override void OnPreRender(EventArgs e)
