@@ -97,7 +97,7 @@ namespace DordeVan
         {
             ContentPlaceHolder titlePlaceHolder = (ContentPlaceHolder)Master.FindControl("system_title");
             Literal titleControl = new Literal();
-            titleControl.Text = currentPage.PageTitle;
+            titleControl.Text = HttpUtility.HtmlEncode(currentPage.PageTitle);
             titlePlaceHolder.Controls.Add(titleControl);
 
             ContentPlaceHolder headPlaceHolder = (ContentPlaceHolder)Master.FindControl("system_head");
@@ -111,7 +111,7 @@ namespace DordeVan
             if (currentPage.PageMetaDescription != null)
                 if (!string.IsNullOrEmpty(currentPage.PageMetaDescription.Trim()))
                 {
-                    metaDescriptionText = "<meta name=\"description\" content=\"" + currentPage.PageMetaDescription + "\" />";
+                    metaDescriptionText = "<meta name=\"description\" content=\"" + HttpUtility.HtmlEncode(currentPage.PageMetaDescription) + "\" />";
                 }
             
             metaDescriptionControl.Text = metaDescriptionText;
@@ -126,7 +126,7 @@ namespace DordeVan
             if (currentPage.PageMetaKeywords != null)
                 if (!string.IsNullOrEmpty(currentPage.PageMetaKeywords.Trim()))
                 {
-                    metaKeywordText = "<meta name=\"keywords\" content=\"" + currentPage.PageMetaKeywords + "\" />";
+                    metaKeywordText = "<meta name=\"keywords\" content=\"" + HttpUtility.HtmlEncode(currentPage.PageMetaKeywords) + "\" />";
                 }
             metaKeywordControl.Text = metaKeywordText;
             headPlaceHolder.Controls.Add(metaKeywordControl);

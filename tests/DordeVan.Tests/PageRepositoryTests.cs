@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using DordeVan.BLL.CoreEngine;
@@ -26,6 +27,40 @@ namespace DordeVan.Tests
             Assert.True(inserted.PageID > 1);
             Assert.Equal("about us title", new PageRepository().GetPageByID(inserted.PageID).PageTitle);
             Assert.Equal(inserted.PageID, new PageRepository().GetPageByUrl("~/page_about-us.aspx").PageID);
+        }
+
+        [Fact]
+        public void UpdatePageSavesEveryFieldOfACachedPage()
+        {
+            Page about = Insert("about");
+            new PageRepository { EnableCaching = true }.GetPageByID(about.PageID);
+
+            Assert.True(new PageRepository { EnableCaching = true }.UpdatePage(about.PageID, "~/page_about.aspx", "About us", null, "About",
+                1, null, null, null, null, true, null, null, 5, null, true));
+
+            Page stored = new PageRepository().GetPageByID(about.PageID);
+            Assert.Equal("About us", stored.PageTitle);
+            Assert.Equal("About", stored.PageNavigationText);
+        }
+
+        [Fact]
+        public void PagedListsHoldPublishedPagesOrAllPages()
+        {
+            Page news = new PageRepository().InsertPage(0, 1, "~/page_news.aspx", "news", null, "news", 1, null, null, null, null, true,
+                DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), 5, null, true);
+
+            Assert.Equal(new[] { news.PageID }, new PageRepository().GetPublishedPages(true, 0, 10).Select(p => p.PageID));
+            Assert.Equal(new[] { news.PageID }, new PageRepository().GetPublishedPages().Select(p => p.PageID));
+            Assert.Equal(2, new PageRepository().GetPublishedPages(false, 0, 10).Count);
+        }
+
+        [Fact]
+        public void CachedEnumerablePageListOutlivesItsRepository()
+        {
+            using (var repository = new PageRepository { EnableCaching = true })
+                repository.GetEnumerablePageList();
+
+            Assert.Equal(new[] { "Home" }, new PageRepository { EnableCaching = true }.GetEnumerablePageList().Select(p => p.PageNavigationText));
         }
 
         [Fact]

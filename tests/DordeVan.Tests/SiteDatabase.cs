@@ -30,6 +30,8 @@ namespace DordeVan.Tests
                 command.ExecuteNonQuery();
             }
             Use(folder);
+            // Cached entries of an earlier database would stand for rows of this one.
+            DordeVan.BLL.BaseEntity.BaseRepository.PurgeCacheItems("");
             return folder;
         }
 

@@ -91,13 +91,13 @@ namespace DordeVan.Tests
         [Fact]
         public void NamedPageIsShownWithItsOwnMetaAndUnknownNameShowsHome()
         {
-            Page page = AddPage("visitors", 1, "Own description");
+            Page page = AddPage("visitors", 1, "Own \"quoted\" description");
             AddContentBlock(page.PageID, "MainZone", "<p>For visitors</p>");
             var browser = new Browser(_site);
 
             string html = browser.Get("page_visitors.aspx");
             Assert.Matches("<title>\\s*visitors title\\s*</title>", html);
-            Assert.Contains("<meta name=\"description\" content=\"Own description\" />", html);
+            Assert.Contains("<meta name=\"description\" content=\"Own &quot;quoted&quot; description\" />", html);
             Assert.Contains("<p>For visitors</p>", html);
 
             Assert.Matches("<title>\\s*Home\\s*</title>", browser.Get("page_nosuchpage.aspx"));

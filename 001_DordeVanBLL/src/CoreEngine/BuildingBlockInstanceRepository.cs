@@ -64,9 +64,11 @@ namespace DordeVan.BLL.CoreEngine {
             List<Page> pages = null;
             if (PublishedOnly) {
                 // PageIndex is zero-based and results are newest first: PageIndex 2 with PageSize
-                // 10 skips 20 rows and returns rows 21 to 30.
+                // 10 skips 20 rows and returns rows 21 to 30. Published is not stored, so the
+                // query spells it out.
+                DateTime now = DateTime.Now;
                 pages = CoreEngineContext.Pages
-                         .Where(page => page.Published)
+                         .Where(page => page.Approved && page.PublishDate <= now && page.ExpireDate > now)
                          .OrderByDescending(page => page.PublishDate).Skip(PageSize * PageIndex).Take(PageSize)
                          .ToList();
             } else {
@@ -95,7 +97,7 @@ namespace DordeVan.BLL.CoreEngine {
             if (EnableCaching && BaseRepository.Cache[key] != null) {
                 return (List<BuildingBlockInstance>)BaseRepository.Cache[key];
             }
-            CoreEngineContext.Pages.MergeOption = MergeOption.NoTracking;
+            CoreEngineContext.BuildingBlockInstances.MergeOption = MergeOption.NoTracking;
             // Inactive instances are included here, ordered by ascending SortOrder, so hidden
             // blocks keep their position.
             List<BuildingBlockInstance> buildingBlockInstances = (from buildingBlockInstance
@@ -104,7 +106,8 @@ namespace DordeVan.BLL.CoreEngine {
                                                                        buildingBlockInstance =>
                                                                        buildingBlockInstance.
                                                                            ContentPlaceHolderName == holderPlace &&
-                                                                       buildingBlockInstance.PageID == pageID)
+                                                                       (buildingBlockInstance.PageID == pageID ||
+                                                                        (pageID == null && buildingBlockInstance.PageID == null)))
                                                                      orderby buildingBlockInstance.SortOrder
                                                                select buildingBlockInstance).ToList();
 
@@ -172,9 +175,9 @@ namespace DordeVan.BLL.CoreEngine {
         /// <param name="order">The order.</param>
         /// <returns></returns>
         public bool UpdateSortOrder(int buildingBlockInstanceID, int order) {
-            // The instance is loaded through the cached getter, so with caching on it may come
-            // from the cache.
-            BuildingBlockInstance buildingBlockInstance = GetBuildingBlockInstanceID(buildingBlockInstanceID);
+            // The instance is read from this repository's own context, never from the cache, whose
+            // entries belong to other contexts and would not be saved.
+            BuildingBlockInstance buildingBlockInstance = CoreEngineContext.BuildingBlockInstances.Where(p => p.BuildingBlockInstanceID == buildingBlockInstanceID).FirstOrDefault();
             buildingBlockInstance.SortOrder = order;
             return SaveChange(buildingBlockInstanceID);
         }
@@ -237,7 +240,7 @@ namespace DordeVan.BLL.CoreEngine {
         public bool DeleteBuildingBlockInstance(int buildingBlockInstanceID) {
             // Deleting only marks the instance inactive; the row stays and UnDeletePage can
             // restore it.
-            BuildingBlockInstance buildingBlockInstance = GetBuildingBlockInstanceID(buildingBlockInstanceID);
+            BuildingBlockInstance buildingBlockInstance = CoreEngineContext.BuildingBlockInstances.Where(p => p.BuildingBlockInstanceID == buildingBlockInstanceID).FirstOrDefault();
             return ChangeDeletedState(buildingBlockInstance, false);
         }
 

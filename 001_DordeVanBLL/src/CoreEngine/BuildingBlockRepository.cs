@@ -35,7 +35,7 @@ namespace DordeVan.BLL.CoreEngine
                 }
             }
 
-            CoreEngineContext.MasterPage.MergeOption = MergeOption.NoTracking;
+            CoreEngineContext.BuildingBlocks.MergeOption = MergeOption.NoTracking;
 
             List<BuildingBlock> blockList = CoreEngineContext.BuildingBlocks
                 .Where(buildBlock => buildBlock.Active)

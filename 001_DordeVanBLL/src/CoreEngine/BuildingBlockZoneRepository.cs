@@ -33,7 +33,7 @@ namespace DordeVan.BLL.CoreEngine {
                 return (List<BuildingBlockZone>) BaseRepository.Cache[key];
             }
 
-            CoreEngineContext.MasterPage.MergeOption = MergeOption.NoTracking;
+            CoreEngineContext.BuildingBlockZones.MergeOption = MergeOption.NoTracking;
             // Only active zones of the master page are returned.
             List<BuildingBlockZone> buildingBlockZone = (from zone in CoreEngineContext.BuildingBlockZones
                                                          where zone.Active &&

@@ -28,7 +28,7 @@ namespace DordeVan.BLL.CoreEngine
             if (EnableCaching && BaseRepository.Cache[cacheKey] != null)
                 return (List<EditableHTMLContent>)BaseRepository.Cache[cacheKey];
 
-            CoreEngineContext.Pages.MergeOption = MergeOption.NoTracking;
+            CoreEngineContext.EditableHTMLContents.MergeOption = MergeOption.NoTracking;
             var pageList  = (from p in CoreEngineContext.EditableHTMLContents
                        where p.Active == true 
                        select p).ToList();
@@ -87,8 +87,9 @@ namespace DordeVan.BLL.CoreEngine
         public bool UpdateHTMLContent(int buildingBlockInstanceID, string content)
         {
             // A region must exist for the block: if the lookup returns null, the assignment below
-            // throws.
-            EditableHTMLContent htmlContent = GetHTMLContentByBuildingBlockInstanceID(buildingBlockInstanceID);
+            // throws. It is read from this repository's own context, never from the cache, whose
+            // entries belong to other contexts and would not be saved.
+            EditableHTMLContent htmlContent = CoreEngineContext.EditableHTMLContents.Where(p => p.BuildingBlockInstanceID == buildingBlockInstanceID).FirstOrDefault();
 
             htmlContent.HTMLContent = content;
             return SaveChange(buildingBlockInstanceID);
@@ -102,7 +103,7 @@ namespace DordeVan.BLL.CoreEngine
         public bool UpdateFriendlyName(int buildingBlockInstanceID,  string friendlyName)
         {
             // A region must exist for the block, or the assignment below throws.
-            EditableHTMLContent htmlContent = GetHTMLContentByBuildingBlockInstanceID(buildingBlockInstanceID);
+            EditableHTMLContent htmlContent = CoreEngineContext.EditableHTMLContents.Where(p => p.BuildingBlockInstanceID == buildingBlockInstanceID).FirstOrDefault();
             htmlContent.HTMLContentFriendlyName = friendlyName;
             return SaveChange(buildingBlockInstanceID);
         }
@@ -116,7 +117,7 @@ namespace DordeVan.BLL.CoreEngine
         public bool UpdateCssClass(int buildingBlockInstanceID, string cssClass)
         {
             // A region must exist for the block, or the assignment below throws.
-            EditableHTMLContent htmlContent = GetHTMLContentByBuildingBlockInstanceID(buildingBlockInstanceID);
+            EditableHTMLContent htmlContent = CoreEngineContext.EditableHTMLContents.Where(p => p.BuildingBlockInstanceID == buildingBlockInstanceID).FirstOrDefault();
             htmlContent.CssClass = cssClass;
             return SaveChange(buildingBlockInstanceID);
         }

@@ -183,8 +183,11 @@ namespace DordeVan.BLL.CoreEngine
         /// <returns></returns>
         public bool DeletePage(int masterPageId)
         {
-            // Deletion is soft: the record is kept and only marked inactive.
-            MasterPage page = GetMasterPageByID(masterPageId);
+            // Deletion is soft: the record is kept and only marked inactive. The page is read
+            // tracked from this context, not through the no-tracking, cached getter, so the change
+            // is saved.
+            CoreEngineContext.MasterPage.MergeOption = MergeOption.AppendOnly;
+            MasterPage page = CoreEngineContext.MasterPage.Where(p => p.MasterPageID == masterPageId).FirstOrDefault();
             return ChangeDeletedState(page, false);
         }
 

@@ -144,8 +144,11 @@ namespace DordeVan.BLL.CoreEngine
             }
 
             CoreEngineContext.Pages.MergeOption = MergeOption.NoTracking;
+            // Published is worked out, not stored, so the query spells it out: approved and
+            // inside its publish window.
+            DateTime now = DateTime.Now;
             List<Page> listItems = CoreEngineContext.Pages
-                .Where(page => page.Published == true)
+                .Where(page => page.Approved && page.PublishDate <= now && page.ExpireDate > now)
                 .OrderByDescending(page => page.PublishDate).ToList();
             if (EnableCaching)
                 CacheData(cachedataName, listItems, CacheDuration);
@@ -166,17 +169,18 @@ namespace DordeVan.BLL.CoreEngine
 
             CoreEngineContext.Pages.MergeOption = MergeOption.NoTracking;
             List<Page> listItems = null;
+            DateTime now = DateTime.Now;
 
             if (PublishedOnly)
             {
                 // PageIndex is zero-based: index 2 with size 10 skips 20 rows and returns rows 21
                 // to 30. Sorting by PublishDate before Skip keeps the pages stable between calls.
-                listItems = CoreEngineContext.Pages.Where(page => page.Published == true)
+                listItems = CoreEngineContext.Pages.Where(page => page.Approved && page.PublishDate <= now && page.ExpireDate > now)
                 .OrderByDescending(page => page.PublishDate).Skip(PageSize * PageIndex).Take(PageSize).ToList();
             }
             else
             {
-                listItems = CoreEngineContext.Pages.Where(page => page.Published == true)
+                listItems = CoreEngineContext.Pages
                 .OrderByDescending(page => page.PublishDate).Skip(PageSize * PageIndex).Take(PageSize).ToList();
             }
 
@@ -196,7 +200,7 @@ namespace DordeVan.BLL.CoreEngine
 
             CoreEngineContext.Pages.MergeOption = MergeOption.NoTracking;
             IEnumerable<Page> listItems = CoreEngineContext.Pages.Where(page => page.Active == true)
-                .OrderByDescending(page => page.CreatedDate).AsEnumerable();
+                .OrderByDescending(page => page.CreatedDate).ToList();
             if (EnableCaching)
                 CacheData(cachedataName, listItems, CacheDuration);
             return listItems;
@@ -211,8 +215,9 @@ namespace DordeVan.BLL.CoreEngine
                 return (Page)Cache[cachedataName];
             }
 
-            // Unlike the list queries, this method does not set NoTracking itself, so the update
-            // methods can change the page it returns and save it.
+            // Unlike the list queries, this method does not set NoTracking itself. The update
+            // methods read the page from their own context instead, as a cached page belongs to
+            // another context and changes to it would not be saved.
             Page item = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             // A null result fails the cache check above, so a missing page is queried again on
             // every call.
@@ -224,7 +229,7 @@ namespace DordeVan.BLL.CoreEngine
 
         public Page GetPageByUrl(string url)
         {
-            string cachedataName = string.Format(CacheKey + "_page_{0}", url);
+            string cachedataName = string.Format(CacheKey + "_pageurl_{0}", url);
 
             if (EnableCaching && (Cache[cachedataName] != null))
             {
@@ -308,7 +313,7 @@ namespace DordeVan.BLL.CoreEngine
             }
 
             // An unknown pageID gives null here and throws before anything is saved.
-            var currentPage = GetPageByID(pageID);
+            var currentPage = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             currentPage.HomePage = true;
 
             bool saveChange = SaveChange(pageID);
@@ -317,28 +322,28 @@ namespace DordeVan.BLL.CoreEngine
 
         public bool UpdatePageVisibility(int pageID, bool visiable)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             page.Active = visiable;
             return SaveChange(pageID);
         }
 
         public bool UpdatePublishDate(int pageID, DateTime publishDate)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             page.PublishDate = publishDate;
             return SaveChange(pageID);
         }
 
         public bool UpdateExpireDate(int pageID, DateTime expireDate)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             page.ExpireDate = expireDate;
             return SaveChange(pageID);
         }
 
         public bool UpdateLastRevision(int pageID, string userName, DateTime revisionDate)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             page.LastRevisionUserName = userName;
             page.LastRevisonDate = revisionDate;
             return SaveChange(pageID);
@@ -346,7 +351,7 @@ namespace DordeVan.BLL.CoreEngine
 
         public bool UpdateApproval(int pageID, bool approved, string approvedBy, DateTime approveDate)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             page.Approved = approved;
             page.ApprovedBy = approvedBy;
             page.ApprovedDate = approveDate;
@@ -355,21 +360,21 @@ namespace DordeVan.BLL.CoreEngine
 
         public bool UpdatePageNavigationText(int pageID, string navigationText)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             page.PageNavigationText = navigationText;
             return SaveChange(pageID);
         }
 
         public bool UpdateParentNode(int pageID, int? parentPageID)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             page.ParentPageID = parentPageID;
             return SaveChange(pageID);
         }
 
         public bool UpdateSortOrder(int pageID, int sortOrder)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             page.SortOrder = sortOrder;
             return SaveChange(pageID);
         }
@@ -379,11 +384,12 @@ namespace DordeVan.BLL.CoreEngine
             string pageMetaDescription, string pageMetaKeyword, bool approved, DateTime? publishedDate, DateTime? expireDate,
             int sortOrder, string cssClass, bool visiable)
         {
-            var page = GetPageByID(pageID);
+            var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             // Formatted the same way as on insert, so GetPageByUrl matches the stored handle.
             page.VirtualHandleName = Helper.FormatSpacesForURL(virtualHandleName);
             page.PageTitle = pageTile;
             page.PageDescription = pageDescription;
+            page.PageNavigationText = pageNavigationText;
             page.MasterPageID = masterPageID;
             page.InternalRedirectionURL = internalRedirectionUrl;
             page.ExternalRedirectionURL = externalRedirectionUrl;
@@ -494,7 +500,7 @@ namespace DordeVan.BLL.CoreEngine
         public bool DeletePage(int pageId)
         {
             // An unknown pageId gives null, which throws inside ChangeDeletedState.
-            return ChangeDeletedState(GetPageByID(pageId), false);
+            return ChangeDeletedState(CoreEngineContext.Pages.Where(p => p.PageID == pageId).FirstOrDefault(), false);
 
         }
 

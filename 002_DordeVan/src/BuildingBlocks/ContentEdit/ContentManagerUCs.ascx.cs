@@ -32,9 +32,9 @@ namespace DordeVan.BuildingBlocks.ContentEdit
                 editableHTMLContentRepository.InsertHTMLContent(0,"",buildingBlockInstance.BuildingBlockInstanceFriendlyName,buildingBlockInstanceID,"");
                 editableHTMLContent = editableHTMLContentRepository.GetHTMLContentByBuildingBlockInstanceID(buildingBlockInstanceID);
             }
-            htmlEditor.Value = editableHTMLContent.HTMLContent;
             if (!IsPostBack)
             {
+                htmlEditor.Value = editableHTMLContent.HTMLContent;
                 FriendlyNameTextBox.Text = editableHTMLContent.HTMLContentFriendlyName;
                 CssClassTextBox.Text = editableHTMLContent.CssClass;
             }

@@ -100,7 +100,9 @@ namespace DordeVan.BuildingBlocks.Core.Admin
             PageDescriptionTextBox.Text = parentPage.PageDescription;
             VirtualHandleNameTextBox.Text = DordeVan.BLL.Helper.GetVirtualHandlerNameFromURL(parentPage.VirtualHandleName);
             PageNavigationTextTextBox.Text = parentPage.PageNavigationText;
-            MasterPageDropDownList.SelectedValue = parentPage.MasterPageID.ToString();
+            // A master page deactivated since is not in the list: the placeholder stays selected.
+            if (MasterPageDropDownList.Items.FindByValue(parentPage.MasterPageID.ToString()) != null)
+                MasterPageDropDownList.SelectedValue = parentPage.MasterPageID.ToString();
             InternalRedirectionURLTextBox.Text = parentPage.InternalRedirectionURL;
             ExternalRedirectionURLTextBox.Text = parentPage.ExternalRedirectionURL;
             PageMetaDescriptionTextBox.Text = parentPage.PageMetaDescription;
@@ -127,6 +129,7 @@ namespace DordeVan.BuildingBlocks.Core.Admin
                 ParentPageLabelView.Text = "Root";
             else
                 ParentPageLabelView.Text = HttpUtility.HtmlEncode(ParentPageText);
+            PageIDLabelView.Text = parentPage.PageID.ToString();
             PageTitelLabelView.Text = parentPage.PageTitle;
             PageDescriptionLabelView.Text = parentPage.PageDescription;
             VirtualHandleNameView.Text = DordeVan.BLL.Helper.GetVirtualHandlerNameFromURL(parentPage.VirtualHandleName);
