@@ -15,7 +15,7 @@ namespace DordeVan.Tests
     public static class SiteDatabase
     {
         public static readonly string RepositoryRoot = FindRepositoryRoot();
-        public static readonly string WebRoot = Path.Combine(RepositoryRoot, "002_DordeVan", "src");
+        public static readonly string WebRoot = Path.Combine(RepositoryRoot, "DordeVan", "src");
 
         public static string CreateFresh()
         {
@@ -47,7 +47,7 @@ namespace DordeVan.Tests
         private static string FindRepositoryRoot()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "002_DordeVan")))
+            while (!Directory.Exists(Path.Combine(dir, "DordeVan")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             return dir;
         }
