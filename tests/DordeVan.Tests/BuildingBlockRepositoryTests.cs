@@ -57,7 +57,7 @@ namespace DordeVan.Tests
             var repository = new EditableHTMLContentRepository();
             repository.GetHTMLContentByBuildingBlockInstanceID(instanceID).Active = true;
             repository.CoreEngineContext.SaveChanges();
-            Assert.Equal(EntityState.Detached, new EditableHTMLContentRepository().GetAcitvePages().Single().EntityState);
+            Assert.Equal(EntityState.Detached, new EditableHTMLContentRepository().GetActiveHTMLContents().Single().EntityState);
         }
 
         [Fact]
@@ -71,8 +71,8 @@ namespace DordeVan.Tests
             context.BuildingBlockZones.AddObject(BuildingBlockZone.CreateBuildingBlockZone(0, 1, "OldZone", false));
             context.SaveChanges();
 
-            Assert.Equal(new[] { "Site" }, new MasterPageRepository().GetAcitveMasterPages().Select(m => m.MasterPageFriendlyName));
-            var blocks = new BuildingBlockRepository().GetAcitveBuildingBlock();
+            Assert.Equal(new[] { "Site" }, new MasterPageRepository().GetActiveMasterPages().Select(m => m.MasterPageFriendlyName));
+            var blocks = new BuildingBlockRepository().GetActiveBuildingBlock();
             Assert.Equal(new[] { "HTML Content" }, blocks.Select(b => b.BuildingBlockFriendlyName));
             var zones = new BuildingBlockZoneRepository().GetBuildingBlockZoneByMasterPageID(1);
             Assert.Equal(new[] { "MainZone", "SideZone" }, zones.Select(z => z.BuildingBlockName).OrderBy(n => n));

@@ -105,7 +105,7 @@ namespace DordeVan.Tests
             Assert.True(new PageRepository().DeletePage(about.PageID));
 
             Assert.False(new PageRepository().GetPageByID(about.PageID).Active);
-            Assert.DoesNotContain(new PageRepository().GetAcitvePages(), page => page.PageID == about.PageID);
+            Assert.DoesNotContain(new PageRepository().GetActivePages(), page => page.PageID == about.PageID);
             Assert.DoesNotContain(new PageRepository().GetPageDateTable().Rows.Cast<DataRow>(), r => (int)r["PageID"] == about.PageID);
         }
 

@@ -21,7 +21,7 @@ namespace DordeVan.BLL.CoreEngine
         }
         #endregion
 
-        public List<BuildingBlock> GetAcitveBuildingBlock()
+        public List<BuildingBlock> GetActiveBuildingBlock()
         {
             // Key example: base key "X" gives "X_BuildingBlock_Active".
             string cacheKey = this.CacheKey + "_" + "Active";

@@ -20,7 +20,7 @@ namespace DordeVan.BLL.CoreEngine
             CacheKey = CacheKey + "_EditableHTMLContent";
         }
 
-        public List<EditableHTMLContent> GetAcitvePages()
+        public List<EditableHTMLContent> GetActiveHTMLContents()
         {
             string cacheKey = CacheKey + "_Active";
             // The cache holds its own entry, so a list cached here keeps being returned for the

@@ -23,10 +23,10 @@ namespace DordeVan.BLL.CoreEngine
         }
 
         /// <summary>
-        /// Gets the acitve master pages.
+        /// Gets the active master pages.
         /// </summary>
         /// <returns></returns>
-        public List<MasterPage> GetAcitveMasterPages()
+        public List<MasterPage> GetActiveMasterPages()
         {
             // Active and inactive lists use separate keys, so each is cached on its own.
             string cacheKey = this.CacheKey + "_" + "Active";
@@ -56,10 +56,10 @@ namespace DordeVan.BLL.CoreEngine
         }
 
         /// <summary>
-        /// Gets the inacitve master pages.
+        /// Gets the inactive master pages.
         /// </summary>
         /// <returns></returns>
-        public List<MasterPage> GetInacitveMasterPages()
+        public List<MasterPage> GetInactiveMasterPages()
         {
             string cacheKey = this.CacheKey + "_" + "Inactive";
             // Same check as the active list, written as one condition.

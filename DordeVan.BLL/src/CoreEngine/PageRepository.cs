@@ -17,7 +17,7 @@ namespace DordeVan.BLL.CoreEngine
 
         #region Retrieve
 
-        public List<Page> GetAcitvePages()
+        public List<Page> GetActivePages()
         {
             string cachedataName = CacheKey + "_Active";
 
@@ -116,7 +116,7 @@ namespace DordeVan.BLL.CoreEngine
             return listItems;
         }
 
-        public List<Page> GetInacitvePages()
+        public List<Page> GetInactivePages()
         {
             string cachedataName = CacheKey + "_Inactive";
 

@@ -72,7 +72,7 @@ namespace DordeVan.BuildingBlocks.Core.Admin
         protected void init()
         {
             masterPageRepository = new MasterPageRepository();
-            List<DordeVan.BLL.CoreEngine.MasterPage> mpCollection = masterPageRepository.GetAcitveMasterPages();
+            List<DordeVan.BLL.CoreEngine.MasterPage> mpCollection = masterPageRepository.GetActiveMasterPages();
 
             MasterPageDropDownList.Items.Insert(0, new ListItem("Please Select...", "Null"));
             foreach (DordeVan.BLL.CoreEngine.MasterPage mp in mpCollection)

@@ -22,7 +22,7 @@ namespace DordeVan.UserControls.Core.BuildingBlock
             if (!this.Page.IsPostBack)
             {
                 var buildingBlockRepo = new BuildingBlockRepository();
-                var blocks = buildingBlockRepo.GetAcitveBuildingBlock();
+                var blocks = buildingBlockRepo.GetActiveBuildingBlock();
                 var blockCategories = blocks
                     .Select(buildingBlock => buildingBlock.BuildingBlockCategory)
                     .Distinct()
