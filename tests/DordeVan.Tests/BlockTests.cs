@@ -52,7 +52,7 @@ namespace DordeVan.Tests
 
             int instanceID = AddBlock(editor, "SideZone");
 
-            BuildingBlockInstance instance = new BuildingBlockInstanceRepository().GetBuildingBlockInstanceID(instanceID);
+            BuildingBlockInstance instance = new BuildingBlockInstanceRepository().GetBuildingBlockInstanceByID(instanceID);
             Assert.Equal(page.PageID, instance.PageID);
             Assert.Equal("SideZone", instance.ContentPlaceHolderName);
             Assert.Matches("<div id=\"side\">.*buildingBlockInstanceID=" + instanceID, editor.Html.Replace("\n", " "));

@@ -25,7 +25,7 @@ namespace DordeVan.Tests
             BuildingBlockInstance shared = Insert(null, "MainZone");
             new BuildingBlockInstanceRepository().UpdateSortOrder(first.BuildingBlockInstanceID, 2);
             new BuildingBlockInstanceRepository().UpdateSortOrder(second.BuildingBlockInstanceID, 1);
-            new BuildingBlockInstanceRepository { EnableCaching = true }.GetBuildingBlockInstanceID(second.BuildingBlockInstanceID);
+            new BuildingBlockInstanceRepository { EnableCaching = true }.GetBuildingBlockInstanceByID(second.BuildingBlockInstanceID);
 
             Assert.True(new BuildingBlockInstanceRepository { EnableCaching = true }.DeleteBuildingBlockInstance(second.BuildingBlockInstanceID));
 

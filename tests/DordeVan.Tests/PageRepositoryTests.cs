@@ -83,7 +83,7 @@ namespace DordeVan.Tests
             Assert.Equal(new[] { "Home", "second", "first" }, new PageRepository().GetSiteMap().Select(p => p.PageNavigationText));
 
             new PageRepository().UpdateParentNode(second.PageID, first.PageID);
-            DataRow row = new PageRepository().GetPageDateTable().Rows.Cast<DataRow>().Single(r => (int)r["PageID"] == second.PageID);
+            DataRow row = new PageRepository().GetPageDataTable().Rows.Cast<DataRow>().Single(r => (int)r["PageID"] == second.PageID);
             Assert.Equal(first.PageID, row["ParentPageID"]);
         }
 
@@ -106,7 +106,7 @@ namespace DordeVan.Tests
 
             Assert.False(new PageRepository().GetPageByID(about.PageID).Active);
             Assert.DoesNotContain(new PageRepository().GetActivePages(), page => page.PageID == about.PageID);
-            Assert.DoesNotContain(new PageRepository().GetPageDateTable().Rows.Cast<DataRow>(), r => (int)r["PageID"] == about.PageID);
+            Assert.DoesNotContain(new PageRepository().GetPageDataTable().Rows.Cast<DataRow>(), r => (int)r["PageID"] == about.PageID);
         }
 
         [Fact]

@@ -23,11 +23,11 @@ namespace DordeVan.BLL.CoreEngine {
 
         
         /// <summary>
-        /// Gets the building block instance ID.
+        /// Gets the building block instance by ID.
         /// </summary>
         /// <param name="buildingBlockInstanceID">The building block instance ID.</param>
         /// <returns></returns>
-        public BuildingBlockInstance GetBuildingBlockInstanceID(int buildingBlockInstanceID) {
+        public BuildingBlockInstance GetBuildingBlockInstanceByID(int buildingBlockInstanceID) {
 
             // For example, instance 42 gives the key CacheKey + "_buildingBlockInstance_42".
             string key = string.Format(CacheKey + "_buildingBlockInstance_{0}", buildingBlockInstanceID);
@@ -119,11 +119,11 @@ namespace DordeVan.BLL.CoreEngine {
         }
         
         /// <summary>
-        /// Gets the content holde place types.
+        /// Gets the content holder place types.
         /// </summary>
         /// <param name="pageID">The page ID.</param>
         /// <returns></returns>
-        public List<string> GetContentHoldePlaceTypes(int pageID) {
+        public List<string> GetContentHolderPlaceTypes(int pageID) {
 
             // For example, page 5 gives CacheKey + "_contentHolderPlaceTypes5".
             string key = CacheKey + "_contentHolderPlaceTypes" + pageID;
@@ -147,10 +147,10 @@ namespace DordeVan.BLL.CoreEngine {
         }
         
         /// <summary>
-        /// Gets the content holde place types.
+        /// Gets the content holder place types.
         /// </summary>
         /// <returns></returns>
-        public List<string> GetContentHoldePlaceTypes() {
+        public List<string> GetContentHolderPlaceTypes() {
             string key = CacheKey + "_contentHolderPlaceTypes";
             if (EnableCaching && BaseRepository.Cache[key] != null) {
                 return (List<string>)BaseRepository.Cache[key];
@@ -187,20 +187,20 @@ namespace DordeVan.BLL.CoreEngine {
         /// </summary>
         /// <param name="buildingBlockInstanceID">The building block instance ID.</param>
         /// <param name="pageID">The page ID.</param>
-        /// <param name="friendName">The friendly name.</param>
+        /// <param name="friendlyName">The friendly name.</param>
         /// <param name="buildingBlockID">The building block ID.</param>
         /// <param name="description">The description.</param>
         /// <param name="placeHolderName">The place holder name.</param>
         /// <returns></returns>
         public BuildingBlockInstance InsertBuildingBlockInstance
-            (int buildingBlockInstanceID, int? pageID, string friendName,
+            (int buildingBlockInstanceID, int? pageID, string friendlyName,
             int buildingBlockID, string description, string placeHolderName) {
             // The new instance is created with true as the third argument and gets its remaining
             // fields set below.
             BuildingBlockInstance buildingBlockInstance =
                 BuildingBlockInstance.CreateBuildingBlockInstance(buildingBlockInstanceID, buildingBlockID, true);
             buildingBlockInstance.PageID = pageID;
-            buildingBlockInstance.BuildingBlockInstanceFriendlyName = friendName;
+            buildingBlockInstance.BuildingBlockInstanceFriendlyName = friendlyName;
             buildingBlockInstance.BuildingBlockInstanceDescription = description;
             buildingBlockInstance.ContentPlaceHolderName = placeHolderName;
             // Returns the saved instance, or null when saving fails.
@@ -238,30 +238,30 @@ namespace DordeVan.BLL.CoreEngine {
         /// <param name="buildingBlockInstanceID">The building block instance ID.</param>
         /// <returns></returns>
         public bool DeleteBuildingBlockInstance(int buildingBlockInstanceID) {
-            // Deleting only marks the instance inactive; the row stays and UnDeletePage can
-            // restore it.
+            // Deleting only marks the instance inactive; the row stays and
+            // UnDeleteBuildingBlockInstance can restore it.
             BuildingBlockInstance buildingBlockInstance = CoreEngineContext.BuildingBlockInstances.Where(p => p.BuildingBlockInstanceID == buildingBlockInstanceID).FirstOrDefault();
             return ChangeDeletedState(buildingBlockInstance, false);
         }
 
 
         /// <summary>
-        /// Deletes the page.
+        /// Deletes the building block instance.
         /// </summary>
         /// <param name="buildingBlockInstance">The BuildingBlockInstance.</param>
         /// <returns></returns>
-        public bool DeletePage(BuildingBlockInstance buildingBlockInstance) {
+        public bool DeleteBuildingBlockInstance(BuildingBlockInstance buildingBlockInstance) {
             // This is the same soft delete as DeleteBuildingBlockInstance, for an instance the
             // caller already holds.
             return ChangeDeletedState(buildingBlockInstance, false);
         }
 
         /// <summary>
-        /// Undeletes the page.
+        /// Undeletes the building block instance.
         /// </summary>
         /// <param name="buildingBlockInstance">The building block instance.</param>
         /// <returns></returns>
-        public bool UnDeletePage(BuildingBlockInstance buildingBlockInstance) {
+        public bool UnDeleteBuildingBlockInstance(BuildingBlockInstance buildingBlockInstance) {
             return ChangeDeletedState(buildingBlockInstance, true);
         }
 

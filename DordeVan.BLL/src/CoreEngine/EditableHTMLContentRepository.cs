@@ -128,17 +128,17 @@ namespace DordeVan.BLL.CoreEngine
         /// <param name="editableHTMLContentID"></param>
         /// <param name="content"></param>
         /// <param name="friendlyName"></param>
-        /// <param name="buildingBlockID"></param>
+        /// <param name="buildingBlockInstanceID"></param>
         /// <param name="cssClass"></param>
         /// <returns></returns>
-        public EditableHTMLContent InsertHTMLContent(int editableHTMLContentID, string content, string friendlyName, int buildingBlockID, string cssClass)
+        public EditableHTMLContent InsertHTMLContent(int editableHTMLContentID, string content, string friendlyName, int buildingBlockInstanceID, string cssClass)
         {
             // The caller supplies the content id; the remaining fields are copied onto the new
             // entity before it is saved.
             var editableContent = EditableHTMLContent.CreateEditableHTMLContent(editableHTMLContentID);
             editableContent.HTMLContent = content;
             editableContent.HTMLContentFriendlyName = friendlyName;
-            editableContent.BuildingBlockInstanceID = buildingBlockID;
+            editableContent.BuildingBlockInstanceID = buildingBlockInstanceID;
             editableContent.CssClass = cssClass;
 
             return InsertHTMLContent(editableContent);

@@ -123,19 +123,19 @@ namespace DordeVan.BLL.CoreEngine
         /// </summary>
         /// <param name="masterPageID">The master page ID.</param>
         /// <param name="masterPageFile">The master page file.</param>
-        /// <param name="masterPageFriendlyFile">The master page friendly file.</param>
+        /// <param name="masterPageFriendlyName">The master page friendly name.</param>
         /// <param name="masterPageDescription">The master page description.</param>
         /// <param name="sortOrder">The sort order.</param>
         /// <returns></returns>
         public MasterPage InsertMasterPage(int masterPageID,
                                            string masterPageFile,
-                                           string masterPageFriendlyFile,
+                                           string masterPageFriendlyName,
                                            string masterPageDescription,
                                            int sortOrder)
         {
             // New master pages are always created active.
             MasterPage page = MasterPage.CreateMasterPage(masterPageID, masterPageFile, true);
-            page.MasterPageFriendlyName = masterPageFriendlyFile;
+            page.MasterPageFriendlyName = masterPageFriendlyName;
             page.MasterPageDescription = masterPageDescription;
             page.SortOrder = sortOrder;
 
@@ -192,17 +192,17 @@ namespace DordeVan.BLL.CoreEngine
         }
 
         /// <summary>
-        /// Deletes the article.
+        /// Deletes the master page.
         /// </summary>
         /// <param name="page">The page.</param>
         /// <returns></returns>
-        public bool DeleteArticle(MasterPage page)
+        public bool DeletePage(MasterPage page)
         {
            return ChangeDeletedState(page, false);
         }
 
         /// <summary>
-        /// Uns the delete page.
+        /// Undeletes the master page.
         /// </summary>
         /// <param name="page">The page.</param>
         /// <returns></returns>

@@ -261,9 +261,9 @@ namespace DordeVan.BLL.CoreEngine
             return item;
         }
 
-        public DataTable GetPageDateTable()
+        public DataTable GetPageDataTable()
         {
-            string cachedataName = CacheKey + "_PageDateTable";
+            string cachedataName = CacheKey + "_PageDataTable";
 
             if (EnableCaching && (Cache[cachedataName] != null))
             {
@@ -320,10 +320,10 @@ namespace DordeVan.BLL.CoreEngine
             return saveChange;
         }
 
-        public bool UpdatePageVisibility(int pageID, bool visiable)
+        public bool UpdatePageVisibility(int pageID, bool visible)
         {
             var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
-            page.Active = visiable;
+            page.Active = visible;
             return SaveChange(pageID);
         }
 
@@ -379,15 +379,15 @@ namespace DordeVan.BLL.CoreEngine
             return SaveChange(pageID);
         }
 
-        public bool UpdatePage(int pageID, string virtualHandleName, string pageTile, string pageDescription,
+        public bool UpdatePage(int pageID, string virtualHandleName, string pageTitle, string pageDescription,
             string pageNavigationText, int? masterPageID, string internalRedirectionUrl, string externalRedirectionUrl,
             string pageMetaDescription, string pageMetaKeyword, bool approved, DateTime? publishedDate, DateTime? expireDate,
-            int sortOrder, string cssClass, bool visiable)
+            int sortOrder, string cssClass, bool visible)
         {
             var page = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             // Formatted the same way as on insert, so GetPageByUrl matches the stored handle.
             page.VirtualHandleName = Helper.FormatSpacesForURL(virtualHandleName);
-            page.PageTitle = pageTile;
+            page.PageTitle = pageTitle;
             page.PageDescription = pageDescription;
             page.PageNavigationText = pageNavigationText;
             page.MasterPageID = masterPageID;
@@ -403,7 +403,7 @@ namespace DordeVan.BLL.CoreEngine
             page.ExpireDate = expireDate;
             page.SortOrder = sortOrder;
             page.CssClass = cssClass;
-            page.Visible = visiable;
+            page.Visible = visible;
             // Compares before assigning, because the approver stamp changes only when the approved
             // state flips. Re-saving an approved page keeps its original approver and date.
             bool approvalChanged = page.Approved != approved;
@@ -428,15 +428,15 @@ namespace DordeVan.BLL.CoreEngine
             return SaveChange(pageID);
         }
 
-        public Page InsertPage(int pageID, int? parentPageID, string virtualHandleName, string pageTile, string pageDescription, 
+        public Page InsertPage(int pageID, int? parentPageID, string virtualHandleName, string pageTitle, string pageDescription, 
             string pageNavigationText, int? masterPageID, string internalRedirectionUrl, string externalRedirectionUrl,
             string pageMetaDescription, string pageMetaKeyword,  bool approved, DateTime? publishedDate, DateTime? expireDate,
-            int sortOrder, string cssClass, bool visiable)
+            int sortOrder, string cssClass, bool visible)
         {
-            Page page = Page.CreatePage(pageID, pageNavigationText, approved, visiable, true);
+            Page page = Page.CreatePage(pageID, pageNavigationText, approved, visible, true);
             page.ParentPageID = parentPageID;
             page.VirtualHandleName = Helper.FormatSpacesForURL(virtualHandleName);
-            page.PageTitle = pageTile;
+            page.PageTitle = pageTitle;
             page.PageDescription = pageDescription;
             page.MasterPageID = masterPageID;
             page.InternalRedirectionURL = internalRedirectionUrl;
@@ -464,7 +464,7 @@ namespace DordeVan.BLL.CoreEngine
             page.ExpireDate = expireDate;
             page.SortOrder = sortOrder;
             page.CssClass = cssClass;
-            page.Visible = visiable;
+            page.Visible = visible;
 
             return InsertPage(page);
         }

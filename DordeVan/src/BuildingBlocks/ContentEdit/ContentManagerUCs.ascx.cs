@@ -23,7 +23,7 @@ namespace DordeVan.BuildingBlocks.ContentEdit
             int buildingBlockInstanceID = BLL.Helper.ToInt(System.Web.HttpContext.Current.Request.QueryString["buildingBlockInstanceID"]).Value;
             
             BLL.CoreEngine.BuildingBlockInstanceRepository buildingBlockInstanceRepository = new BLL.CoreEngine.BuildingBlockInstanceRepository();
-            BLL.CoreEngine.BuildingBlockInstance buildingBlockInstance = buildingBlockInstanceRepository.GetBuildingBlockInstanceID(buildingBlockInstanceID);
+            BLL.CoreEngine.BuildingBlockInstance buildingBlockInstance = buildingBlockInstanceRepository.GetBuildingBlockInstanceByID(buildingBlockInstanceID);
 
             BLL.CoreEngine.EditableHTMLContentRepository editableHTMLContentRepository = new BLL.CoreEngine.EditableHTMLContentRepository();
             BLL.CoreEngine.EditableHTMLContent editableHTMLContent = editableHTMLContentRepository.GetHTMLContentByBuildingBlockInstanceID(buildingBlockInstanceID);
@@ -50,7 +50,7 @@ namespace DordeVan.BuildingBlocks.ContentEdit
 
             BLL.CoreEngine.BuildingBlockInstanceRepository buildingBlockInstanceRepository = new BLL.CoreEngine.BuildingBlockInstanceRepository();
             
-            string placeHolderName = buildingBlockInstanceRepository.GetBuildingBlockInstanceID(buildingBlockInstanceID).ContentPlaceHolderName;
+            string placeHolderName = buildingBlockInstanceRepository.GetBuildingBlockInstanceByID(buildingBlockInstanceID).ContentPlaceHolderName;
             string script = @"<script language=""javascript"">window.opener.document.getElementById('hiddenforpostback"+placeHolderName+@"').click();window.close();</script>";
             Parent.Page.RegisterStartupScript("clientScript", script);
         }

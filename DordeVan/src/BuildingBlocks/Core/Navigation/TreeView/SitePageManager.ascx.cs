@@ -120,7 +120,7 @@ namespace DordeVan.BuildingBlocks.Core.Navigation.TreeView
             siteMapTreeView.Theme = theme;
             ASTreeViewDataTableColumnDescriptor descriptor = new ASTreeViewDataTableColumnDescriptor("PageNavigationText", "PageID", "ParentPageID");
             siteMapTreeView.DataSourceDescriptor = descriptor;
-            siteMapTreeView.DataSource = pageRepository.GetPageDateTable();
+            siteMapTreeView.DataSource = pageRepository.GetPageDataTable();
             siteMapTreeView.DataBind();
         }
     }
