@@ -37,7 +37,7 @@ namespace DordeVan.BLL.CoreEngine
         }
         protected override void Dispose(bool disposing)
         {
-            if (!this.disposedValue && disposing != false)
+            if (!this.disposedValue && disposing)
             {
                 if (null != _CoreEngineContext)
                     _CoreEngineContext.Dispose();
@@ -65,7 +65,7 @@ namespace DordeVan.BLL.CoreEngine
                 if (null == _CoreEngineContext)
                 {
                     _CoreEngineContext = new CoreEngineEntities(GetActualConnectionString());
-                    //set cooomon settings
+                    //set common settings
                     _CoreEngineContext.ContextOptions.LazyLoadingEnabled = true;
                 }
                 return _CoreEngineContext;

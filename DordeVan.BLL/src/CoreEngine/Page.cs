@@ -37,9 +37,7 @@ namespace DordeVan.BLL.CoreEngine
                 // means published from 09:00 until just before 17:00. Local time is used, so
                 // stored dates must be in server local time.
                 return this.Approved
-                    && (this.PublishDate <= DateTime.Now && this.ExpireDate > DateTime.Now)
-                    ? true
-                    : false;
+                    && (this.PublishDate <= DateTime.Now && this.ExpireDate > DateTime.Now);
             }
         }
 
@@ -59,9 +57,7 @@ namespace DordeVan.BLL.CoreEngine
                 // required for validity, and equal dates are rejected because the window would be
                 // empty.
                 return !string.IsNullOrEmpty(this.PageNavigationText)
-                    && PublishDate < ExpireDate
-                        ? true
-                        : false;
+                    && PublishDate < ExpireDate;
             }
         }
 

@@ -316,8 +316,7 @@ namespace DordeVan.BLL.CoreEngine
             var currentPage = CoreEngineContext.Pages.Where(p => p.PageID == pageID).FirstOrDefault();
             currentPage.HomePage = true;
 
-            bool saveChange = SaveChange(pageID);
-            return saveChange;
+            return SaveChange(pageID);
         }
 
         public bool UpdatePageVisibility(int pageID, bool visible)

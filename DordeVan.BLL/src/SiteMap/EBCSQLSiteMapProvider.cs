@@ -94,7 +94,7 @@ namespace DordeVan.BLL.SiteMap
                     // removal reads it.
                     string anchorKey = pr.CacheKey + "_SiteMapAnchor";
                     HttpRuntime.Cache.Insert(anchorKey, DateTime.Now, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration,
-                        CacheItemPriority.NotRemovable, (key, item, reason) => { object dependent = HttpRuntime.Cache[_cacheDependencyName]; });
+                        CacheItemPriority.NotRemovable, (key, item, reason) => HttpRuntime.Cache.Get(_cacheDependencyName));
                     HttpRuntime.Cache.Insert(_cacheDependencyName, DateTime.Now, new CacheDependency(null, new[] { anchorKey }),
                         Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration, CacheItemPriority.NotRemovable, OnSiteMapChanged);
                     #endregion

@@ -17,7 +17,6 @@ namespace DordeVan.UserControls.Core.BuildingBlock
                 int buildingBlockInstanceID = DordeVan.BLL.Helper.ToInt(System.Web.HttpContext.Current.Request.QueryString["buildingBlockInstanceID"]).Value;
                 DordeVan.BLL.CoreEngine.BuildingBlockInstanceRepository buildingBlockInstanceRepository = new BLL.CoreEngine.BuildingBlockInstanceRepository();
                 DordeVan.BLL.CoreEngine.BuildingBlockInstance currentBuildingBlockInstance = buildingBlockInstanceRepository.GetBuildingBlockInstanceByID(buildingBlockInstanceID);
-                string fileLocation = currentBuildingBlockInstance.BuildingBlock.BuildingBlockEditorFileName;
                 this.Controls.Add(this.LoadControl(currentBuildingBlockInstance.BuildingBlock.BuildingBlockEditorFileName));
             }
         }
