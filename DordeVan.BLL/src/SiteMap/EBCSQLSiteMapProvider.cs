@@ -16,7 +16,7 @@ namespace DordeVan.BLL.SiteMap
     {
         private readonly object _lock = new object();
         private const string _cacheDependencyName = "__SiteMapCacheDependency";
-        private const string _errmsg4 = "Invalid parent ID";
+        private const string _invalidParentIdMessage = "Invalid parent ID";
         /// <summary>
         /// Maps PageID to its node, with the root under 0.
         /// </summary>
@@ -128,15 +128,15 @@ namespace DordeVan.BLL.SiteMap
         /// top-level page, including those in a parent loop, are never visited, so a loop cannot
         /// recurse forever.
         /// </summary>
-        private void AddChildNodes(SiteMapNode vParentNode, int? SiteMapId)
+        private void AddChildNodes(SiteMapNode parentNode, int? parentPageID)
         {
-            List<Page> lChildNodes = lSiteMapNodes.Where(lChildren => lChildren.ParentPageID == SiteMapId).ToList();
+            List<Page> childPages = lSiteMapNodes.Where(page => page.ParentPageID == parentPageID).ToList();
             SiteMapNode node;
-            foreach (Page node2 in lChildNodes)
+            foreach (Page childPage in childPages)
             {
-                node = this.CreateSiteMapNodeFromSiteMapEntity(node2);
-                this.AddNode(node, vParentNode);
-                AddChildNodes(node, node2.PageID);
+                node = this.CreateSiteMapNodeFromSiteMapEntity(childPage);
+                this.AddNode(node, parentNode);
+                AddChildNodes(node, childPage.PageID);
             }
         }
 
@@ -159,25 +159,25 @@ namespace DordeVan.BLL.SiteMap
             return rootNode;
         }
 
-        private SiteMapNode CreateSiteMapNodeFromSiteMapEntity(Page node)
+        private SiteMapNode CreateSiteMapNodeFromSiteMapEntity(Page page)
         {
             // The PageID text is the node key and VirtualHandleName its URL.
             var siteMapNode = new SiteMapNode(this,
-                node.PageID.ToString(),
-                node.VirtualHandleName,
-                node.PageNavigationText,
-                node.PageDescription);
+                page.PageID.ToString(),
+                page.VirtualHandleName,
+                page.PageNavigationText,
+                page.PageDescription);
             // Throws ArgumentException on a duplicate PageID.
-            _nodes.Add(node.PageID, siteMapNode);
+            _nodes.Add(page.PageID, siteMapNode);
             return siteMapNode;
         }
 
-        private SiteMapNode GetParentNodeFromSiteMapEntity(Page node)
+        private SiteMapNode GetParentNodeFromSiteMapEntity(Page page)
         {
-            var parentId = node.ParentPageID ?? 0;
+            var parentId = page.ParentPageID ?? 0;
             if (!_nodes.ContainsKey(parentId))
             {
-                throw new ProviderException(_errmsg4);
+                throw new ProviderException(_invalidParentIdMessage);
             }
             return _nodes[parentId];
         }
