@@ -122,7 +122,7 @@ namespace DordeVan.Tests
             Assert.Matches("<title>\\s*Edited page\\s*</title>", new Browser(_site).Get("page_inserted.aspx"));
 
             editor.Get("Admin/AddEditViewPage.aspx?mode=View&pageID=" + pageID + "&parentPageText=Home");
-            Assert.Contains("PageTitelLabelView\">Edited page</span>", editor.Html);
+            Assert.Contains("PageTitleLabelView\">Edited page</span>", editor.Html);
             Assert.Contains("CreatedByLabelView\">pageeditor</span>", editor.Html);
         }
 
@@ -148,7 +148,7 @@ namespace DordeVan.Tests
             {
                 browser.Get("Admin/AddEditViewPage.aspx?mode=View&pageID=1");
                 Assert.Contains("LoginButton", browser.Html);
-                Assert.DoesNotContain("PageTitelLabelView", browser.Html);
+                Assert.DoesNotContain("PageTitleLabelView", browser.Html);
             }
         }
     }

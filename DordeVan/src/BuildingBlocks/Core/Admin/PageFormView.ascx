@@ -46,7 +46,7 @@
     <table>
         <tr><td>Page ID</td><td><asp:Label ID="PageIDLabelView" runat="server" /></td></tr>
         <tr><td><asp:Label ID="Label26" runat="server" Text="Parent page" /></td><td><asp:Label ID="ParentPageLabelView" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="Label28" runat="server" Text="Title" /></td><td><asp:Label ID="PageTitelLabelView" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="Label28" runat="server" Text="Title" /></td><td><asp:Label ID="PageTitleLabelView" runat="server" /></td></tr>
         <tr><td><asp:Label ID="Label29" runat="server" Text="Description" /></td><td><asp:Label ID="PageDescriptionLabelView" runat="server" /></td></tr>
         <tr><td><asp:Label ID="Label30" runat="server" Text="Handle" /></td><td><asp:Label ID="VirtualHandleNameView" runat="server" /></td></tr>
         <tr><td><asp:Label ID="Label31" runat="server" Text="Navigation text" /></td><td><asp:Label ID="NavigationLabelView" runat="server" /></td></tr>

@@ -89,32 +89,32 @@ namespace DordeVan.BuildingBlocks.Core.Admin
         {
             pageRepository = new PageRepository();
 
-            DordeVan.BLL.CoreEngine.Page parentPage = pageRepository.GetPageByID(int.Parse(PageID));
+            DordeVan.BLL.CoreEngine.Page currentPage = pageRepository.GetPageByID(int.Parse(PageID));
 
-            PageIDLabel.Text = parentPage.PageID.ToString();
-            if (parentPage.ParentPage != null)
-                ParentPageLabel.Text = parentPage.ParentPage.PageNavigationText;
+            PageIDLabel.Text = currentPage.PageID.ToString();
+            if (currentPage.ParentPage != null)
+                ParentPageLabel.Text = currentPage.ParentPage.PageNavigationText;
             else
                 ParentPageLabel.Text = "Root";
-            PageTitleTextBox.Text = parentPage.PageTitle;
-            PageDescriptionTextBox.Text = parentPage.PageDescription;
-            VirtualHandleNameTextBox.Text = DordeVan.BLL.Helper.GetVirtualHandlerNameFromURL(parentPage.VirtualHandleName);
-            PageNavigationTextTextBox.Text = parentPage.PageNavigationText;
+            PageTitleTextBox.Text = currentPage.PageTitle;
+            PageDescriptionTextBox.Text = currentPage.PageDescription;
+            VirtualHandleNameTextBox.Text = DordeVan.BLL.Helper.GetVirtualHandlerNameFromURL(currentPage.VirtualHandleName);
+            PageNavigationTextTextBox.Text = currentPage.PageNavigationText;
             // A master page deactivated since is not in the list: the placeholder stays selected.
-            if (MasterPageDropDownList.Items.FindByValue(parentPage.MasterPageID.ToString()) != null)
-                MasterPageDropDownList.SelectedValue = parentPage.MasterPageID.ToString();
-            InternalRedirectionURLTextBox.Text = parentPage.InternalRedirectionURL;
-            ExternalRedirectionURLTextBox.Text = parentPage.ExternalRedirectionURL;
-            PageMetaDescriptionTextBox.Text = parentPage.PageMetaDescription;
-            PageMetaKeywordsTextBox.Text = parentPage.PageMetaKeywords;
+            if (MasterPageDropDownList.Items.FindByValue(currentPage.MasterPageID.ToString()) != null)
+                MasterPageDropDownList.SelectedValue = currentPage.MasterPageID.ToString();
+            InternalRedirectionURLTextBox.Text = currentPage.InternalRedirectionURL;
+            ExternalRedirectionURLTextBox.Text = currentPage.ExternalRedirectionURL;
+            PageMetaDescriptionTextBox.Text = currentPage.PageMetaDescription;
+            PageMetaKeywordsTextBox.Text = currentPage.PageMetaKeywords;
 
-            ApprovedCheckBox.Checked = parentPage.Approved;
-            PublishDateCalendarExtender.SelectedDate = parentPage.PublishDate;
-            ExpireDateCalendarExtender.SelectedDate = parentPage.ExpireDate;
+            ApprovedCheckBox.Checked = currentPage.Approved;
+            PublishDateCalendarExtender.SelectedDate = currentPage.PublishDate;
+            ExpireDateCalendarExtender.SelectedDate = currentPage.ExpireDate;
             
-            CssClassTextBox.Text = parentPage.CssClass;
+            CssClassTextBox.Text = currentPage.CssClass;
 
-            VisibleCheckBox.Checked = parentPage.Visible;
+            VisibleCheckBox.Checked = currentPage.Visible;
         }
 
 
@@ -123,44 +123,44 @@ namespace DordeVan.BuildingBlocks.Core.Admin
         {
             PageRepository pageRepository = new PageRepository();
 
-            DordeVan.BLL.CoreEngine.Page parentPage = pageRepository.GetPageByID(int.Parse(PageID));
+            DordeVan.BLL.CoreEngine.Page currentPage = pageRepository.GetPageByID(int.Parse(PageID));
 
             if (String.IsNullOrEmpty(ParentPageText))
                 ParentPageLabelView.Text = "Root";
             else
                 ParentPageLabelView.Text = HttpUtility.HtmlEncode(ParentPageText);
-            PageIDLabelView.Text = parentPage.PageID.ToString();
-            PageTitelLabelView.Text = parentPage.PageTitle;
-            PageDescriptionLabelView.Text = parentPage.PageDescription;
-            VirtualHandleNameView.Text = DordeVan.BLL.Helper.GetVirtualHandlerNameFromURL(parentPage.VirtualHandleName);
-            NavigationLabelView.Text = parentPage.PageNavigationText;
-            MasterPageLabelView.Text = parentPage.MasterPage.MasterPageFriendlyName;
-            InternalRedirectionURLLabelView.Text = parentPage.InternalRedirectionURL;
-            ExternalRedirectionURLLabelView.Text = parentPage.ExternalRedirectionURL;
-            MetaDescriptionLabelView.Text = parentPage.PageMetaDescription;
-            MetaKeywordsLabelView.Text = parentPage.PageMetaKeywords;
+            PageIDLabelView.Text = currentPage.PageID.ToString();
+            PageTitleLabelView.Text = currentPage.PageTitle;
+            PageDescriptionLabelView.Text = currentPage.PageDescription;
+            VirtualHandleNameView.Text = DordeVan.BLL.Helper.GetVirtualHandlerNameFromURL(currentPage.VirtualHandleName);
+            NavigationLabelView.Text = currentPage.PageNavigationText;
+            MasterPageLabelView.Text = currentPage.MasterPage.MasterPageFriendlyName;
+            InternalRedirectionURLLabelView.Text = currentPage.InternalRedirectionURL;
+            ExternalRedirectionURLLabelView.Text = currentPage.ExternalRedirectionURL;
+            MetaDescriptionLabelView.Text = currentPage.PageMetaDescription;
+            MetaKeywordsLabelView.Text = currentPage.PageMetaKeywords;
 
-            ApprovedCheckBox.Checked = parentPage.Approved;
-            PublishDateLabelView.Text = parentPage.PublishDate.ToString();
-            ExpireDateLabelView.Text = parentPage.ExpireDate.ToString();
+            ApprovedCheckBox.Checked = currentPage.Approved;
+            PublishDateLabelView.Text = currentPage.PublishDate.ToString();
+            ExpireDateLabelView.Text = currentPage.ExpireDate.ToString();
 
-            CssClassTextBox.Text = parentPage.CssClass;
-            CreatedByLabelView.Text = parentPage.CreatedBy;
-            CreatedDateLabelView.Text = parentPage.CreatedDate.ToString();
-            LastRevisitedByLabelView.Text = parentPage.LastRevisionUserName;
-            LastRevisonDateLabelView.Text = parentPage.LastRevisonDate.ToString();
+            CssClassTextBox.Text = currentPage.CssClass;
+            CreatedByLabelView.Text = currentPage.CreatedBy;
+            CreatedDateLabelView.Text = currentPage.CreatedDate.ToString();
+            LastRevisitedByLabelView.Text = currentPage.LastRevisionUserName;
+            LastRevisonDateLabelView.Text = currentPage.LastRevisonDate.ToString();
 
-            ApprovedLabelView.Text = parentPage.Approved.ToString();
-            ApprovedByLabelView.Text = parentPage.ApprovedBy;
-            ApprovedDateLabelView.Text = parentPage.ApprovedDate.ToString();
+            ApprovedLabelView.Text = currentPage.Approved.ToString();
+            ApprovedByLabelView.Text = currentPage.ApprovedBy;
+            ApprovedDateLabelView.Text = currentPage.ApprovedDate.ToString();
 
-            PublishDateLabelView.Text = parentPage.PublishDate.ToString();
-            ExpireDateLabelView.Text = parentPage.ExpireDate.ToString();
+            PublishDateLabelView.Text = currentPage.PublishDate.ToString();
+            ExpireDateLabelView.Text = currentPage.ExpireDate.ToString();
 
-            SortOrderLabelView.Text = parentPage.SortOrder.ToString();
-            CssClassLabelView.Text = parentPage.CssClass;
+            SortOrderLabelView.Text = currentPage.SortOrder.ToString();
+            CssClassLabelView.Text = currentPage.CssClass;
 
-            VisibleLabelView.Text = parentPage.Visible.ToString();
+            VisibleLabelView.Text = currentPage.Visible.ToString();
         }
 
 

@@ -49,7 +49,7 @@ namespace DordeVan.BuildingBlocks.Core.Admin
         protected global::System.Web.UI.WebControls.Label Label26;
         protected global::System.Web.UI.WebControls.Label ParentPageLabelView;
         protected global::System.Web.UI.WebControls.Label Label28;
-        protected global::System.Web.UI.WebControls.Label PageTitelLabelView;
+        protected global::System.Web.UI.WebControls.Label PageTitleLabelView;
         protected global::System.Web.UI.WebControls.Label Label29;
         protected global::System.Web.UI.WebControls.Label PageDescriptionLabelView;
         protected global::System.Web.UI.WebControls.Label Label30;
