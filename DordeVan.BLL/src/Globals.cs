@@ -17,12 +17,12 @@ namespace DordeVan.BLL
             {
                 // Needs a live HttpContext with session state; returns null until a page has been
                 // stored for this session.
-                if (HttpContext.Current.Session["CurrrentPage"] == null) return null;
-                else return HttpContext.Current.Session["CurrrentPage"].ToString();
+                if (HttpContext.Current.Session["CurrentPage"] == null) return null;
+                else return HttpContext.Current.Session["CurrentPage"].ToString();
             }
             set
             {
-                HttpContext.Current.Session["CurrrentPage"] = value;
+                HttpContext.Current.Session["CurrentPage"] = value;
             }
         }
 

@@ -193,7 +193,7 @@ namespace DordeVan.BLL.CoreEngine {
         }
 
         /// <summary>
-        /// BuildingBlockZoneso Metadata Documentation available.
+        /// No Metadata Documentation available.
         /// </summary>
         public global::System.Data.Objects.ObjectSet<BuildingBlockZone> BuildingBlockZones
         {
@@ -208,7 +208,7 @@ namespace DordeVan.BLL.CoreEngine {
         }
 
         /// <summary>
-        /// EditableHTMLContentso Metadata Documentation available.
+        /// No Metadata Documentation available.
         /// </summary>
         public global::System.Data.Objects.ObjectSet<EditableHTMLContent> EditableHTMLContents
         {
