@@ -617,7 +617,7 @@ IsNullable=false)]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("CoreEngineModel", "FK_evledex_Page_evledex_Page", "Page1")]
-        public EntityCollection<Page> ChildernPages
+        public EntityCollection<Page> ChildrenPages
         {
             get
             {

@@ -629,7 +629,7 @@ namespace DordeVan.BLL.CoreEngine
         [XmlIgnore()]
         [DataMember()]
         [EdmRelationshipNavigationProperty("CoreEngineModel", "FK_evledex_Page_evledex_Page", "Page1")]
-        public EntityCollection<Page> ChildernPages
+        public EntityCollection<Page> ChildrenPages
         {
             // Children are the other end of the self relationship, the pages whose parent is this
             // page.
